@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
 
-using ArabicSupport;
 
 /// <summary>
 /// Floating combat text. Enemy and Heal keep the prefab's outline and size.

@@ -454,7 +454,7 @@ public class PlayerShip : MonoBehaviour {
                 if (canFire[currentWeapon] && currentAmmo[currentWeapon] >= 1 && !weaponReloading[currentWeapon])
                 {
 
-                    if (equippedWeapon[currentWeapon].weaponType == Weapon.WeaponType.Regular)
+                    if (equippedWeapon[currentWeapon].weaponType == Weapon.WeaponType.Cannon)
                     {
                         Shot(Input.touches[i].position, equippedWeapon[currentWeapon], ShotPosRandom());
 
@@ -737,7 +737,7 @@ public class PlayerShip : MonoBehaviour {
         // Damage Boost swaps in a different prefab per type. The indices are 0 regular, 1 mortar,
         // 2 swivel, 3 falconet and 4 carronade.
         GameObject cannonBallPrefab = null;
-        if (weapon.weaponType == Weapon.WeaponType.Regular)
+        if (weapon.weaponType == Weapon.WeaponType.Cannon)
         {
             FireEffectL(shotPosX);
             if (!damageBoost)

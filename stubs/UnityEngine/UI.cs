@@ -1,0 +1,32 @@
+// Stand-in for the Unity engine's UI (UnityEngine.UI, not rebuilt): the components hold their
+// values; nothing is drawn.
+namespace UnityEngine.UI
+{
+    public class Graphic : Behaviour
+    {
+        public Color color = Color.white;
+        public RectTransform rectTransform => (RectTransform)transform;
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite;
+        public float fillAmount = 1f;
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+        public int fontSize = 14;
+    }
+
+    public class Button : Behaviour
+    {
+        public bool interactable = true;
+    }
+
+    public class Outline : Behaviour
+    {
+        public Color effectColor;
+    }
+}
