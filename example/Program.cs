@@ -84,7 +84,8 @@ public static class Program
 
 	/// <summary>
 	/// A button's click: the public METHOD on the component of the active object named OBJECT that
-	/// has it (NAME:N picks the Nth of several). A button that is not interactable does nothing.
+	/// has it (NAME:N picks the Nth of several). A button that is not interactable, or that an
+	/// active object named NAMECover covers, does nothing.
 	/// </summary>
 	public static void Press (string objectName, string method, string arg)
 	{
@@ -99,7 +100,7 @@ public static class Program
 			return;
 		}
 		var button = go.GetComponent<Button> ();
-		if (button != null && !button.interactable) {
+		if (button != null && (!button.interactable || GameObject.Find (objectName + "Cover") != null)) {
 			Engine.Print (objectName + " is not interactable");
 			return;
 		}

@@ -362,7 +362,7 @@ public static class Scenes
 		Set (ui, "weaponSlot1Button", Btn ("Slot1Button", item.transform).gameObject);
 		Set (ui, "weaponSlot2Button", Btn ("Slot2Button", item.transform).gameObject);
 		SellButton ("WeaponSellButton", item.transform, uiGo, global::SellButton.InventoryType.Weapon);
-		Set (ui, "specificSellButtonCover", Go ("ItemSellCover", item.transform, false));
+		Set (ui, "specificSellButtonCover", Go ("WeaponSellButtonCover", item.transform, false));
 		var equip = Panel ("EquipPanel", menu, false);
 		Set (ui, "weaponEquipPanel", equip);
 		Set (ui, "weaponEquipSlot1Image", Img ("EquipSlot1Image", equip.transform));
@@ -377,11 +377,11 @@ public static class Scenes
 		Set (ui, "specificCrewLockImage", Img ("CrewLock", crew.transform));
 		Set (ui, "specificCrewRarityImage", Img ("CrewRarity", crew.transform));
 		SellButton ("CrewSellButton", crew.transform, uiGo, global::SellButton.InventoryType.Crew);
-		Set (ui, "specificCrewSellButtonCover", Go ("CrewSellCover", crew.transform, false));
+		Set (ui, "specificCrewSellButtonCover", Go ("CrewSellButtonCover", crew.transform, false));
 		var equipButton = Btn ("CrewEquipButton", crew.transform);
 		Set (ui, "crewEquipButton", Add<CrewEquipButton> (equipButton.gameObject, ("uiManager", ui), ("equipIconImage", Img ("CrewEquipIcon", equipButton.transform)),
 			("iconSprite", Sprites ("CrewEquip", 2)), ("crewText", Txt ("CrewCount", equipButton.transform)),
-			("buttonCover", Go ("CrewEquipCover", crew.transform, false))));
+			("buttonCover", Go ("CrewEquipButtonCover", crew.transform, false))));
 	}
 
 	// Each cell's child 0 holds the item image, LV text, new mark, rarity and lock (InventoryItem.SetItem).

@@ -27,7 +27,7 @@ public abstract class Game : IDisposable
 
 	public void Dispose ()
 	{
-		Assert.Empty (Engine.Errors);
+		Assert.True (Engine.Errors.Count == 0, string.Join ("\n", Engine.Errors));
 		if (Directory.Exists (saveDir)) Directory.Delete (saveDir, true);
 	}
 

@@ -75,7 +75,9 @@ namespace UnityEngine
             FrameCount++;
             Time.deltaTime = FrameTime * Time.timeScale;
             Time.time += Time.deltaTime;
-            foreach (var mb in Running()) if (!mb.started) { mb.started = true; Call(mb, "Start"); }
+            // Objects woken during a Start get theirs in the same pass.
+            for (var fresh = Running().Where(mb => !mb.started).ToList(); fresh.Count > 0; fresh = Running().Where(mb => !mb.started).ToList())
+                foreach (var mb in fresh) if (!mb.started) { mb.started = true; Call(mb, "Start"); }
             if (Time.timeScale > 0f)
             {
                 foreach (var mb in Running()) if (mb.started) Call(mb, "FixedUpdate");
