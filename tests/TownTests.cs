@@ -165,4 +165,138 @@ public class TownTests : Game
 		Run ("wait 1");
 		Assert.Equal (5, GM.crewShopList.Count);
 	}
+
+	[Fact]
+	public void InventoryShowsLocksEquipsSellsSortsAndExpands ()
+	{
+		GM.GetWeapon (GM.CreateNewWeapon (3, false));
+		GM.GetCrew (GM.CreateNewCrew (3, false));
+		var third = GM.inventoryWeaponList [2];
+		Get<UIManager> ("UIManager").RefreshInventory ();
+		Get<UIManager> ("UIManager").RefreshCrewInventory ();
+		Run ("press UIManager DispalyIndivisualMenuDirect 4", "wait 0.3");
+		Assert.Equal ("5/10", TextOf ("InventoryCapacity"));
+		// Detail with its stat lines; the new mark is cleared once viewed.
+		Run ("press WeaponItem:3 ShowDetail", "wait 0.2");
+		Assert.Equal (third.maxLoad.ToString (), TextOf ("ItemSpec7"));
+		Assert.Contains ("%", TextOf ("ItemSpec8"));
+		Assert.Equal (1, third.newMark);
+		// Locked items can't be sold.
+		Run ("press UIManager SpecificLockButton", "press WeaponSellButton ButtonDown", "wait 1.2");
+		Assert.Equal (1, third.locked);
+		Assert.Contains (third, GM.inventoryWeaponList);
+		Run ("press UIManager SpecificLockButton");
+		Assert.Equal (0, third.locked);
+		// Equipping into slot 1 swaps out the old one.
+		Run ("press UIManager EquipToSlot1", "wait 0.3");
+		Assert.Equal (new [] { 0, 2, 1 }, GM.inventoryWeaponList.Select (w => w.equippedSlot));
+		// Crew: one may be equipped at captain LV 1.
+		Run ("press UIManager SwitchInvenoryMainPanel 1", "wait 0.2", "press CrewItem:2 ShowCrewDetail", "wait 0.2");
+		Assert.True (Find ("CrewEquipButtonCover").activeSelf);
+		Run ("press CrewEquipButton EquipButton");
+		Assert.Equal (0, GM.inventoryCrewList [1].equippedSlot);
+		Run ("press CrewItem:1 ShowCrewDetail", "wait 0.2", "press CrewEquipButton EquipButton", "wait 0.3");
+		Assert.Equal (0, GM.inventoryCrewList [0].equippedSlot);
+		Run ("press CrewItem:2 ShowCrewDetail", "wait 0.2", "press CrewEquipButton EquipButton", "wait 0.3");
+		Assert.Equal (1, GM.inventoryCrewList [1].equippedSlot);
+		// Selling by holding for a second pays a tenth of the price.
+		var sold = GM.inventoryCrewList [0];
+		Run ("press CrewItem:1 ShowCrewDetail", "wait 0.2", "press CrewSellButton ButtonDown", "wait 1.1");
+		Assert.DoesNotContain (sold, GM.inventoryCrewList);
+		Assert.Equal (System.Math.Round (sold.price / 10d, 6), System.Math.Round (GM.GoldValue (), 6));
+		// Sorting by level puts the LV 3 weapon first, by new the newest.
+		Run ("press UIManager InventoryWeaponSortByLV", "wait 0.2");
+		Assert.Same (third, GM.inventoryWeaponList [0]);
+		Run ("press UIManager InventoryWeaponSortByNew", "wait 0.2");
+		Assert.Same (third, GM.inventoryWeaponList [0]);
+		// Expanding by 10 for gold.
+		GM.GetGold (1e4);
+		Run ("press UIManager SwitchInvenoryMainPanel 0", "wait 0.2", "press ExpandPanel ShowExpandMenu", "wait 0.2");
+		Assert.Equal ("707", TextOf ("ExpandPrice"));
+		Run ("press UIManager BuyExpandInventory", "wait 0.2");
+		Assert.Equal (20, GM.InventoryCapaInt ());
+		Assert.Equal ("4/20", TextOf ("InventoryCapacity"));
+	}
+
+	[Fact]
+	public void GemShopSellsTopRarityItemsGoldAndRewardsAVideo ()
+	{
+		Run ("press UIManager DispalyIndivisualMenuDirect 6", "wait 0.3");
+		Assert.False (Get<Button> ("RandomWeaponButton").interactable);
+		Assert.True (Get<Button> ("RewardButton").interactable);
+		Run ("press ShopMenu Reward");
+		Assert.Equal (3, GM.GemInt ());
+		Assert.True (Get<Button> ("RandomWeaponButton").interactable);
+		Run ("press ShopMenu RandomWeapon", "wait 0.6", "press ShopMenu ClosePanel", "press ShopMenu RandomCrew", "wait 0.6");
+		Assert.Equal (4, GM.inventoryWeaponList.Last ().rarity);
+		Assert.Equal (4, GM.inventoryCrewList.Last ().rarity);
+		Assert.Equal ("LV 1", TextOf ("ShopResultLV"));
+		Run ("press ShopMenu GoldExchange");
+		Assert.Equal (0, GM.GemInt ());
+		Assert.Equal (250d, GM.GoldValue ());
+		Assert.False (Get<Button> ("GoldExchangeButton").interactable);
+	}
+
+	[Fact]
+	public void SettingsPickALanguagePayTheSocialGemsOnceAndKeepMusicAndSound ()
+	{
+		Run ("press UIManager DispalyIndivisualMenuDirect 7", "wait 0.3", "press SettingsMenu DisplayCreditPanel", "wait 0.2");
+		Assert.True (Find ("Credits").activeSelf);
+		Run ("press SettingsMenu CloseCreditPanel", "press SettingsMenu DisplayLanguagePanel", "wait 0.2", "press SettingsMenu LanugageButton 9", "wait 0.2");
+		Assert.False (Find ("Credits").activeSelf);
+		Assert.False (Find ("Languages").activeSelf);
+		Assert.Equal ("ja", I2.Loc.LocalizationManager.CurrentLanguageCode);
+		Run ("press SettingsMenu TwitterButton", "press SettingsMenu TwitterButton", "press SettingsMenu FacebookButton", "press SettingsMenu RateButton");
+		Assert.Equal (6, GM.GemInt ());
+		Assert.Equal (2, printed.Count (l => l.StartsWith ("open: https://twitter.com")));
+		Assert.Contains (printed, l => l.StartsWith ("open: market://"));
+		Assert.False (Find ("TwitterGem").activeSelf);
+		Run ("press SettingsMenu MusicButton", "press SettingsMenu SoundButton");
+		Assert.False (Get<AudioSource> ("Music").isPlaying);
+		Assert.True (DarkTonic.MasterAudio.MasterAudio.IsMuted);
+		Program.Start ();
+		Run ("wait 0.1");
+		Assert.False (Get<AudioSource> ("TitleMusic").isPlaying);
+		ToTown ();
+		Assert.False (Get<AudioSource> ("Music").isPlaying);
+		Run ("press UIManager DispalyIndivisualMenuDirect 7", "wait 0.3", "press SettingsMenu TwitterButton", "press SettingsMenu SoundButton");
+		Assert.Equal (6, GM.GemInt ());
+		Assert.False (DarkTonic.MasterAudio.MasterAudio.IsMuted);
+	}
+
+	[Fact]
+	public void MerchantPresentPaysForTheTimeSinceTheLastOne ()
+	{
+		GM.GetGold (1000);
+		GM.UnlockMerchantShip ();
+		GM.GetGold (-1000);
+		Run ("wait 10", "press MerchantShip GetPresent", "wait 1");
+		Assert.InRange (GM.GoldValue (), 9.9, 10.2);
+		Assert.Equal (0, GM.GemInt ());
+		Assert.False (Find ("Present").activeSelf);
+		ES2.Save<float> (1000, "MerchantTimerGold");
+		ES2.Save<float> (1200, "MerchantTimerGem");
+		Program.Start ();
+		ToTown ();
+		double before = GM.GoldValue ();
+		Run ("press MerchantShip GetPresent", "wait 1");
+		Assert.InRange (GM.GoldValue () - before, 300, 302);
+		Assert.Equal (1, GM.GemInt ());
+	}
+
+	[Fact]
+	public void StageSelectShowsUnlockedStagesAndLoadsTheBattle ()
+	{
+		PlayerPrefs.SetInt ("StageUnlock", 3);
+		Program.Start ();
+		ToTown ();
+		Run ("press UIManager DispalyIndivisualMenuDirect 5", "wait 0.3");
+		Assert.Equal (3, Enumerable.Range (1, 16).Count (i => Find ("Stage" + i).activeSelf));
+		Run ("press Stage3 StageStart", "wait 0.5");
+		Assert.Equal ("Main", Engine.SceneName);
+		Run ("wait 0.6");
+		Assert.Equal ("Battle", Engine.SceneName);
+		Assert.Equal (3, PlayerPrefs.GetInt ("Stage"));
+		Assert.Equal ("1/5", TextOf ("WaveText"));
+	}
 }
