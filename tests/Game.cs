@@ -47,4 +47,48 @@ public abstract class Game : IDisposable
 	protected static T Get<T> (string name) => Find (name).GetComponent<T> ();
 	protected static string TextOf (string name) => Get<Text> (name).text;
 	protected static GameManager GM => Get<GameManager> ("GameManager");
+
+	/// <summary>The battle for a stage and wave, loaded as the game loads it.</summary>
+	protected void ToBattle (int stage = 1, int wave = 1)
+	{
+		Program.Start ();
+		ToTown ();
+		PlayerPrefs.SetInt ("Stage", stage);
+		PlayerPrefs.SetInt ("Wave", wave);
+		UnityEngine.SceneManagement.SceneManager.LoadScene ("Battle");
+		Run ("wait 0.1");
+		Assert.Equal ("Battle", Engine.SceneName);
+	}
+
+	/// <summary>Runs frames until the condition holds, at most the given seconds.</summary>
+	protected static bool WaitUntil (Func<bool> condition, float seconds)
+	{
+		for (int i = 0; i < seconds * 60; i++) {
+			if (condition ()) return true;
+			Engine.Step ();
+		}
+		return condition ();
+	}
+
+	protected static T Field<T> (object target, string name)
+	{
+		for (var t = target.GetType (); t != null; t = t.BaseType) {
+			var f = t.GetField (name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+			if (f != null) return (T)f.GetValue (target);
+		}
+		throw new ArgumentException (name);
+	}
+
+	protected static PlayerShip Player => Get<PlayerShip> ("Player");
+	protected static EnemyShip[] Enemies => GM.enemyObjList.Select (e => e.GetComponent<EnemyShip> ()).ToArray ();
+
+	/// <summary>The screen pixel over a world point.</summary>
+	protected static string ScreenOf (Vector3 world)
+	{
+		var cam = Get<Camera> ("MainCamera");
+		float aspect = (float)Screen.width / Screen.height;
+		float x = ((world.x - cam.transform.position.x) / (2f * cam.orthographicSize * aspect) + 0.5f) * Screen.width;
+		float y = ((world.y - cam.transform.position.y) / (2f * cam.orthographicSize) + 0.5f) * Screen.height;
+		return FormattableString.Invariant ($"{x} {y}");
+	}
 }

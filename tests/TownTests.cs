@@ -92,7 +92,7 @@ public class TownTests : Game
 		Program.Start ();
 		ToTown ();
 		Assert.Equal (new [] { 2, 2, 1 }, new [] { GM.captainLV, GM.weaponLV, GM.crewLV });
-		Assert.Equal (220d + GM.inventoryCrewList [0].hp, Get<PlayerShip> ("Player").maxHP, 6);
+		Assert.Equal (220d, GM.captainHP);
 	}
 
 	[Fact]
@@ -298,5 +298,13 @@ public class TownTests : Game
 		Assert.Equal ("Battle", Engine.SceneName);
 		Assert.Equal (3, PlayerPrefs.GetInt ("Stage"));
 		Assert.Equal ("1/5", TextOf ("WaveText"));
+	}
+
+	[Fact]
+	public void AdsManagerSetsItsStartOfVideoHandlerOnTheAdObject ()
+	{
+		var handler = Get<AdfurikunMovieRewardUtility> ("AdfurikunMovieRewardUtility").onStartPlaying;
+		Assert.IsType<AdsManager> (handler.Target);
+		Assert.True (Find ("AdsManager").activeInHierarchy);
 	}
 }
