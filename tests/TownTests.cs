@@ -179,7 +179,8 @@ public class TownTests : Game
 		// Detail with its stat lines; the new mark is cleared once viewed.
 		Run ("press WeaponItem:3 ShowDetail", "wait 0.2");
 		Assert.Equal (third.maxLoad.ToString (), TextOf ("ItemSpec7"));
-		Assert.Contains ("%", TextOf ("ItemSpec8"));
+		Assert.StartsWith (third.skill1ID >= 15 || third.skill1ID <= 9 ? "+" : I2.Loc.ScriptLocalization.Get ("WS" + third.skill1ID), TextOf ("ItemSpec8"));
+		Assert.Contains (I2.Loc.ScriptLocalization.Get ("WS" + third.skill1ID), TextOf ("ItemSpec8"));
 		Assert.Equal (1, third.newMark);
 		// Locked items can't be sold.
 		Run ("press UIManager SpecificLockButton", "press WeaponSellButton ButtonDown", "wait 1.2");
