@@ -273,14 +273,14 @@ namespace UnityEngine
                     var ft = f.FieldType;
                     if (ft.IsArray) f.SetValue(mb, Array.CreateInstance(ft.GetElementType(), 0));
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(mb, Activator.CreateInstance(ft));
-                    else if (ft.IsClass && ft.IsSerializable && !typeof(Object).IsAssignableFrom(ft) && ft != typeof(string) && !typeof(Delegate).IsAssignableFrom(ft))
+                    else if (ft.IsClass && ft.IsDefined(typeof(SerializableAttribute), false) && !typeof(Object).IsAssignableFrom(ft) && ft != typeof(string) && !typeof(Delegate).IsAssignableFrom(ft))
                         f.SetValue(mb, ft.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null
                             ? Activator.CreateInstance(ft, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft));
                 }
         }
 
         static bool IsSerialized(FieldInfo f) =>
-            !f.IsInitOnly && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null) && !f.IsNotSerialized;
+            !f.IsInitOnly && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null) && !f.IsDefined(typeof(NonSerializedAttribute));
 
         static object Remap(object value, Dictionary<Object, Object> map)
         {
@@ -296,7 +296,7 @@ namespace UnityEngine
                     foreach (var item in list) copy.Add(Remap(item, map));
                     return copy;
                 default:
-                    if (value != null && !value.GetType().IsValueType && value.GetType().IsSerializable && !(value is string) && !(value is Array) && !(value is Delegate))
+                    if (value != null && !value.GetType().IsValueType && value.GetType().IsDefined(typeof(SerializableAttribute), false) && !(value is string) && !(value is Array) && !(value is Delegate))
                         return typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, null);
                     return value;
             }
