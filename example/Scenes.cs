@@ -280,7 +280,7 @@ public static class Scenes
 		var weaponDetail = Panel ("WeaponDetail", c.menus [1].transform, false);
 		Set (ui, "specificWeaponPanel", weaponDetail);
 		Set (ui, "specificWeaponImage", Img ("WeaponDetailImage", weaponDetail.transform));
-		Set (ui, "specWeaponText", Txts ("WeaponSpec", weaponDetail.transform, 9));
+		Set (ui, "specWeaponText", Many<Text> ("WeaponSpec", weaponDetail.transform, 9));
 		Set (ui, "specificWeaponRarityImage", Img ("WeaponDetailRarity", weaponDetail.transform));
 		Set (ui, "specificWeaponPirceText", Txt ("WeaponPrice", weaponDetail.transform));
 		Set (ui, "specificWeaponBuyButton", Btn ("WeaponBuyButton", weaponDetail.transform).gameObject);
@@ -292,7 +292,7 @@ public static class Scenes
 		var crewDetail = Panel ("RecruitDetail", c.menus [3].transform, false);
 		Set (ui, "specificRecruitedCrewPanel", crewDetail);
 		Set (ui, "specificRecruitedCrewImage", Img ("RecruitImage", crewDetail.transform));
-		Set (ui, "specificRecruitedCrewText", Txts ("RecruitSpec", crewDetail.transform, 3));
+		Set (ui, "specificRecruitedCrewText", Many<Text> ("RecruitSpec", crewDetail.transform, 3));
 		Set (ui, "specificRecruitedCrewRarityImage", Img ("RecruitRarity", crewDetail.transform));
 		Set (ui, "specificRecruitedCrewPirceText", Txt ("RecruitPrice", crewDetail.transform));
 		Set (ui, "specificRecruitedCrewBuyButton", Btn ("RecruitBuyButton", crewDetail.transform).gameObject);
@@ -302,7 +302,7 @@ public static class Scenes
 		var captainMain = mains [2].transform;
 		Set (ui, "captainPanelTexts", new [] { "CaptainLV", "CaptainHP", "CaptainLVUPGold", "WeaponLV", "WeaponLVUPGold", "CrewLV", "CrewLVUPGold" }
 			.Select (n => Txt (n, captainMain)).ToArray ());
-		Set (ui, "captainPanelCrewImages", Imgs ("CaptainCrew", captainMain, 9));
+		Set (ui, "captainPanelCrewImages", Many<Image> ("CaptainCrew", captainMain, 9));
 		var skillDetail = Panel ("SkillDetail", c.menus [2].transform, false);
 		Set (ui, "captainPanelSpecificSkill", skillDetail);
 		Set (ui, "captainPanelSpecificSkillImage", Img ("SkillDetailImage", skillDetail.transform));
@@ -355,7 +355,7 @@ public static class Scenes
 		var item = Panel ("ItemDetail", menu, false);
 		Set (ui, "specificItemPanel", item);
 		Set (ui, "specificItemImage", Img ("ItemImage", item.transform));
-		Set (ui, "specText", Txts ("ItemSpec", item.transform, 9));
+		Set (ui, "specText", Many<Text> ("ItemSpec", item.transform, 9));
 		Set (ui, "specificTypeImage", Img ("ItemType", item.transform));
 		Set (ui, "specificLockImage", Img ("ItemLock", item.transform));
 		Set (ui, "specificRarityImage", Img ("ItemRarity", item.transform));
@@ -373,7 +373,7 @@ public static class Scenes
 		var crew = Panel ("CrewDetail", menu, false);
 		Set (ui, "specificCrewPanel", crew);
 		Set (ui, "specificCrewImage", Img ("CrewImage", crew.transform));
-		Set (ui, "specCrewText", Txts ("CrewSpec", crew.transform, 3));
+		Set (ui, "specCrewText", Many<Text> ("CrewSpec", crew.transform, 3));
 		Set (ui, "specificCrewLockImage", Img ("CrewLock", crew.transform));
 		Set (ui, "specificCrewRarityImage", Img ("CrewRarity", crew.transform));
 		SellButton ("CrewSellButton", crew.transform, uiGo, global::SellButton.InventoryType.Crew);
