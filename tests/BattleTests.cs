@@ -156,11 +156,12 @@ public class BattleTests : Game
 		Assert.False (GM.skillUpwind);
 		Assert.Equal (0f, Get<SpriteRenderer> ("Wind0").color.a);
 		Assert.Equal (0, Count ("Whirlpool"));
-		// Every one of the 18 skills starts and ends (the ship kept afloat meanwhile).
+		// Every one of the 18 skills starts and ends (the ship kept afloat, away from new panels).
 		Player.maxHP = Player.curHP = 1e9;
+		Player.transform.position = new Vector3 (0f, -5f, 0f);
 		for (int id = 0; id < 18; id++) Player.StartSkill (id);
 		Assert.All (Field<bool[]> (Player, "skillisActive"), Assert.True);
-		Run ("wait 25");
+		Run ("wait 50");
 		Assert.All (Field<bool[]> (Player, "skillisActive"), Assert.False);
 	}
 

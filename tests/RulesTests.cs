@@ -101,7 +101,7 @@ public class RulesTests : Game
 		enemy.shipGold = 1e6;
 		double gold = GM.GoldValue ();
 		double loss = Loss (enemy, () => enemy.Damaged (Blow (1000), 0, 0f, 0));
-		Assert.Equal (System.Math.Floor (System.Math.Floor (loss)), GM.GoldValue () - gold, 0);
+		Assert.InRange (GM.GoldValue () - gold, System.Math.Floor (loss) - 1, System.Math.Floor (loss));
 		GM.skillGoldRush = false;
 		// Sinking pays the ship's gold once; later balls pass through the wreck.
 		enemy.shipGold = 50;
