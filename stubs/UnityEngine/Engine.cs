@@ -28,7 +28,6 @@ namespace UnityEngine
         /// <summary>Exceptions thrown by the game's scripts; Unity logs them and goes on.</summary>
         public static readonly List<Exception> Errors = new List<Exception>();
         public static string SceneName { get; private set; }
-        public static int FrameCount { get; private set; }
 
         public static void RegisterScene(string name, Action builder) => scenes[name] = builder;
 
@@ -37,7 +36,7 @@ namespace UnityEngine
         {
             foreach (var go in objects) go.destroyed = true;
             objects.Clear(); behaviours.Clear(); invokes.Clear(); coroutines.Clear(); toDestroy.Clear();
-            Errors.Clear(); pendingScene = null; SceneName = null; FrameCount = 0;
+            Errors.Clear(); pendingScene = null; SceneName = null;
             Time.timeScale = 1f; Time.time = 0f; Input.touches = new Touch[0];
             Physics2D.Clear(); DG.Tweening.DOTween.Reset();
         }
@@ -72,7 +71,6 @@ namespace UnityEngine
         /// <summary>Runs one frame of 1/60 s.</summary>
         public static void Step()
         {
-            FrameCount++;
             Time.deltaTime = FrameTime * Time.timeScale;
             Time.time += Time.deltaTime;
             // Objects woken during a Start get theirs in the same pass.
@@ -80,13 +78,13 @@ namespace UnityEngine
                 foreach (var mb in fresh) if (!mb.started) { mb.started = true; Call(mb, "Start"); }
             if (Time.timeScale > 0f)
             {
-                foreach (var mb in Running()) if (mb.started) Call(mb, "FixedUpdate");
+                Broadcast("FixedUpdate");
                 Physics2D.Simulate(Time.deltaTime);
             }
-            foreach (var mb in Running()) if (mb.started) Call(mb, "Update");
+            Broadcast("Update");
             RunInvokes();
             RunCoroutines();
-            foreach (var mb in Running()) if (mb.started) Call(mb, "LateUpdate");
+            Broadcast("LateUpdate");
             LateFrame?.Invoke(Time.deltaTime);
             FlushDestroyed();
             Input.touches = new Touch[0];
@@ -98,8 +96,14 @@ namespace UnityEngine
             }
         }
 
-        static List<MonoBehaviour> Running() =>
-            behaviours.Where(mb => !mb.IsGone && mb.awoken && mb.enabled && mb.gameObject.activeInHierarchy).ToList();
+        static bool IsRunning(MonoBehaviour mb) => !mb.IsGone && mb.awoken && mb.enabled && mb.gameObject.activeInHierarchy;
+        static List<MonoBehaviour> Running() => behaviours.Where(IsRunning).ToList();
+
+        // Each started behaviour, unless an earlier one has turned it off this frame.
+        static void Broadcast(string method)
+        {
+            foreach (var mb in Running()) if (mb.started && IsRunning(mb)) Call(mb, method);
+        }
 
         internal static void Wake(MonoBehaviour mb)
         {
