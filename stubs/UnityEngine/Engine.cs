@@ -180,9 +180,7 @@ namespace UnityEngine
             foreach (var entry in list)
             {
                 var c = entry;
-                if (c.owner.IsGone) continue;
-                if (c.wait > Time.time + 1e-5f || !Advance(ref c)) { if (c.stack.Count > 0) coroutines.Add(c); continue; }
-                coroutines.Add(c);
+                if (!c.owner.IsGone && (c.wait > Time.time + 1e-5f || Advance(ref c))) coroutines.Add(c);
             }
         }
 
@@ -260,7 +258,7 @@ namespace UnityEngine
             for (var t = from.GetType(); t != typeof(Component) && t != typeof(MonoBehaviour) && t != typeof(Transform); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (from is MonoBehaviour && !IsSerialized(f)) continue;
+                    if (f.IsInitOnly || from is MonoBehaviour && !IsSerialized(f)) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
             if (from is Transform tf) { ((Transform)to).localPosition = tf.localPosition; ((Transform)to).localScale = tf.localScale; }
