@@ -27,6 +27,7 @@ public static class Scenes
 		var canvas = Go ("Canvas").transform;
 		var start = Btn ("StartButton", canvas);
 		start.interactable = false;
+		Txt ("StartLabel", start.transform, "Start");
 		var fade = Img ("Fade", canvas);
 		fade.color = Black;
 		var music = Add<AudioSource> (Go ("TitleMusic"));
