@@ -404,7 +404,7 @@ public static class Scenes
 		var frame = Go (name.Replace ("Button", "Frame"), b.transform);
 		Add<CanvasGroup> (frame).alpha = 0f;
 		Add<SellButton> (b.gameObject, ("sellbar", Img (name.Replace ("Button", "Bar"), frame.transform).gameObject), ("sellFrame", frame),
-			("uiObj", uiGo), ("inventoryType", type)).GetComponentInChildren<Image> ();
+			("uiObj", uiGo), ("inventoryType", type));
 	}
 
 	static void MainScene ()

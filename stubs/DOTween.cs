@@ -25,7 +25,6 @@ namespace DG.Tweening
         internal Action<float> apply;     // sets the value at an eased fraction
 
         public void Kill() { killed = true; }
-        public Tween Play() => this;
 
         internal bool TargetGone => target is UnityEngine.Object o && o == null;
 
@@ -89,7 +88,7 @@ namespace DG.Tweening
             parts.Add(t);
             return this;
         }
-        public new Sequence Play() => this;
+        public Sequence Play() => this;
         internal override bool Advance(float dt)
         {
             if (killed) { foreach (var p in parts) p.Kill(); return true; }

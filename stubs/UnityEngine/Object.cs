@@ -160,7 +160,6 @@ namespace UnityEngine
             get => parentTransform is null ? local : parentTransform.position + Vector3.Scale(parentTransform.lossyScale, local);
             set => local = parentTransform is null ? value : Divide(value - parentTransform.position, parentTransform.lossyScale);
         }
-        public Quaternion rotation { get; set; } = Quaternion.identity;
         public Transform parent { get => parentTransform; set => SetParent(value); }
         public Transform root => parentTransform is null ? this : parentTransform.root;
         public int childCount => children.Count;
