@@ -52,9 +52,7 @@ namespace UnityEngine
             int first = objects.Count;
             try { scenes[name](); }
             finally { building = false; }
-            foreach (var go in objects.Skip(first).ToList())
-                if (!go.IsPrefab && go.activeInHierarchy)
-                    foreach (var mb in go.components.OfType<MonoBehaviour>().ToList()) Wake(mb);
+            WakeActive(objects.Skip(first).Where(g => !g.IsPrefab));
         }
 
         internal static void RequestScene(string name) => pendingScene = name;
@@ -231,8 +229,13 @@ namespace UnityEngine
 
         internal static void Awaken(GameObject copy)
         {
-            if (building || !copy.activeInHierarchy) return;
-            foreach (var g in copy.Subtree().ToList())
+            if (!building) WakeActive(copy.Subtree());
+        }
+
+        // Awake and OnEnable for the behaviours of each of these objects that is active.
+        static void WakeActive(IEnumerable<GameObject> list)
+        {
+            foreach (var g in list.ToList())
                 if (g.activeInHierarchy)
                     foreach (var mb in g.components.OfType<MonoBehaviour>().ToList()) Wake(mb);
         }
