@@ -8,7 +8,7 @@ using UnityStandardAssets.CrossPlatformInput;
 
 /// <summary>
 /// The start: does the host's part (Unity's). Loads "Title", then runs frames of 1/60 s while
-/// reading typed commands, one a line: press OBJECT METHOD [ARG], touch X Y, stick X Y,
+/// reading typed commands, one a line: press BUTTON, press OBJECT METHOD [ARG], touch X Y, stick X Y,
 /// wait SECONDS, show, quit.
 /// </summary>
 public static class Program
@@ -39,7 +39,7 @@ public static class Program
 		if (words.Length == 0) return true;
 		switch (words [0]) {
 		case "press":
-			Press (words [1], words [2], words.Length > 3 ? words [3] : null);
+			Press (words [1], words.Length > 2 ? words [2] : null, words.Length > 3 ? words [3] : null);
 			Engine.Step ();
 			break;
 		case "touch":
@@ -83,9 +83,10 @@ public static class Program
 	}
 
 	/// <summary>
-	/// A button's click: the public METHOD on the component of the active object named OBJECT that
-	/// has it (NAME:N picks the Nth of several). A button that is not interactable, or that an
-	/// active object named NAMECover covers, does nothing.
+	/// A button's click: with no METHOD, the calls the scene joined to the Button of the active
+	/// object named OBJECT; else the public METHOD on the component of that object that has it
+	/// (NAME:N picks the Nth of several). A button that is not interactable, or that an active
+	/// object named NAMECover covers, does nothing.
 	/// </summary>
 	public static void Press (string objectName, string method, string arg)
 	{
@@ -102,6 +103,11 @@ public static class Program
 		var button = go.GetComponent<Button> ();
 		if (button != null && (!button.interactable || GameObject.Find (objectName + "Cover") != null)) {
 			Engine.Print (objectName + " is not interactable");
+			return;
+		}
+		if (method == null) {
+			if (button == null) Engine.Print (objectName + " is not a button");
+			else button.onClick.Invoke ();
 			return;
 		}
 		foreach (var c in go.GetComponents<MonoBehaviour> ()) {

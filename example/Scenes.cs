@@ -31,7 +31,7 @@ public static class Scenes
 		var fade = Img ("Fade", canvas);
 		fade.color = Black;
 		var music = Add<AudioSource> (Go ("TitleMusic"));
-		Add<TitleManager> (Go ("Title"), ("fadeImage", fade), ("startButton", start), ("audioSource", music));
+		OnClick (start, Add<TitleManager> (Go ("Title"), ("fadeImage", fade), ("startButton", start), ("audioSource", music)), "LoadMainScene");
 		FillPlaceholders ();
 	}
 
@@ -284,7 +284,7 @@ public static class Scenes
 		Set (ui, "specWeaponText", Many<Text> ("WeaponSpec", weaponDetail.transform, 9));
 		Set (ui, "specificWeaponRarityImage", Img ("WeaponDetailRarity", weaponDetail.transform));
 		Set (ui, "specificWeaponPirceText", Txt ("WeaponPrice", weaponDetail.transform));
-		Set (ui, "specificWeaponBuyButton", Btn ("WeaponBuyButton", weaponDetail.transform).gameObject);
+		Set (ui, "specificWeaponBuyButton", OnClick (Btn ("WeaponBuyButton", weaponDetail.transform), ui, "BuyCurrentWeapon").gameObject);
 		Set (ui, "specificWeaponFullInventoryMessage", Txt ("WeaponInventoryFull", weaponDetail.transform, "Inventory full").gameObject);
 
 		// Crew recruiting
@@ -296,7 +296,7 @@ public static class Scenes
 		Set (ui, "specificRecruitedCrewText", Many<Text> ("RecruitSpec", crewDetail.transform, 3));
 		Set (ui, "specificRecruitedCrewRarityImage", Img ("RecruitRarity", crewDetail.transform));
 		Set (ui, "specificRecruitedCrewPirceText", Txt ("RecruitPrice", crewDetail.transform));
-		Set (ui, "specificRecruitedCrewBuyButton", Btn ("RecruitBuyButton", crewDetail.transform).gameObject);
+		Set (ui, "specificRecruitedCrewBuyButton", OnClick (Btn ("RecruitBuyButton", crewDetail.transform), ui, "BuyCurrentCrew").gameObject);
 		Set (ui, "specificRecruitedCrewFullInventoryMessage", Txt ("RecruitInventoryFull", crewDetail.transform, "Inventory full").gameObject);
 
 		// Captain
@@ -347,7 +347,7 @@ public static class Scenes
 		Set (ui, "inventoryExpandPanel", expand);
 		var expandMenu = Panel ("ExpandMenu", menu, false);
 		Set (ui, "inventoryExpandMenu", expandMenu);
-		Set (ui, "inventoryExpandBuyButton", Btn ("ExpandBuyButton", expandMenu.transform));
+		Set (ui, "inventoryExpandBuyButton", OnClick (Btn ("ExpandBuyButton", expandMenu.transform), ui, "BuyExpandInventory"));
 		Set (ui, "inventoryExpandBuyGoldText", Txt ("ExpandPrice", expandMenu.transform));
 		var sort = Panel ("SortPanel", menu, false);
 		Set (ui, "inventoryWeaponSortPanel", sort);
@@ -412,18 +412,19 @@ public static class Scenes
 		var c = Shared (true);
 		var gm = c.gm;
 		var ui = c.ui;
-		// Town facilities within sailing reach of the player's start, each with its pop-up button.
-		(string name, TownFacility.FacilityType type, float x, float y)[] facilities = {
-			("Fountain", TownFacility.FacilityType.Fountain, -1.5f, 1.2f), ("Shipyard", TownFacility.FacilityType.Shipyard, 0f, 0f),
-			("Ironworks", TownFacility.FacilityType.Ironworks, 1.5f, 1.2f), ("Pub", TownFacility.FacilityType.Pub, -3f, 0f),
-			("Warehouse", TownFacility.FacilityType.Inventory, 1.5f, -1.2f) };
+		// Town facilities within sailing reach of the player's start, each with its pop-up button
+		// that opens its menu panel.
+		(string name, TownFacility.FacilityType type, float x, float y, int panel)[] facilities = {
+			("Fountain", TownFacility.FacilityType.Fountain, -1.5f, 1.2f, 2), ("Shipyard", TownFacility.FacilityType.Shipyard, 0f, 0f, 0),
+			("Ironworks", TownFacility.FacilityType.Ironworks, 1.5f, 1.2f, 1), ("Pub", TownFacility.FacilityType.Pub, -3f, 0f, 3),
+			("Warehouse", TownFacility.FacilityType.Inventory, 1.5f, -1.2f, 4) };
 		foreach (var f in facilities) {
 			var go = Go (f.name);
 			go.transform.position = new Vector3 (f.x, f.y, 0f);
 			Add<BoxCollider2D> (go, ("isTrigger", true), ("size", new Vector2 (0.5f, 0.5f)));
-			var button = Panel (f.name + "Button", c.canvas, false);
+			var button = OnClick (Btn (f.name + "Button", c.canvas, false), ui, "DispalyIndivisualMenuDirect", f.panel);
 			Txt (f.name + "Sign", button.transform, f.name);
-			Add<TownFacility> (go, ("type", f.type), ("uiObj", ui.gameObject), ("buttonObj", button));
+			Add<TownFacility> (go, ("type", f.type), ("uiObj", ui.gameObject), ("buttonObj", button.gameObject));
 		}
 		var wall = Go ("TownWall");
 		wall.transform.position = new Vector3 (0f, 2.6f, 0f);
@@ -435,8 +436,9 @@ public static class Scenes
 		merchant.transform.position = new Vector3 (-3f, -1.2f, 0f);
 		var merchantCanvas = Go ("MerchantCanvas", merchant.transform);
 		var present = Btn ("Present", merchant.transform);
-		Add<MerchantShip> (merchant, ("gameManager", gm), ("presentObj", present.gameObject), ("presentImg", present.GetComponent<Image> ()),
+		var merchantShip = Add<MerchantShip> (merchant, ("gameManager", gm), ("presentObj", present.gameObject), ("presentImg", present.GetComponent<Image> ()),
 			("presentBtn", present), ("canvasObj", merchantCanvas));
+		OnClick (present, merchantShip, "GetPresent");
 		Set (gm, "merchantShipObj", merchant);
 
 		// Ship panel: level-up and unlock buttons.
@@ -487,15 +489,20 @@ public static class Scenes
 		var ads = Go ("AdfurikunMovieRewardUtility");
 		var adUtility = Add<AdfurikunMovieRewardUtility> (ads);
 		var rewardButton = Btn ("RewardButton", shopMain);
+		var gemButtons = new [] { Btn ("RandomWeaponButton", shopMain), Btn ("RandomCrewButton", shopMain), Btn ("GoldExchangeButton", shopMain) };
 		var shopResult = Panel ("ShopResult", shop.transform, false);
 		var shopResultItem = Go ("ShopResultItem", shopResult.transform);
 		var shopManager = Add<ShopManager> (shop, ("gameManager", gm), ("uiManager", ui),
-			("gemButtons", new [] { Btn ("RandomWeaponButton", shopMain), Btn ("RandomCrewButton", shopMain), Btn ("GoldExchangeButton", shopMain) }),
+			("gemButtons", gemButtons),
 			("rewardButton", rewardButton), ("exchangeGoldText", Txt ("ExchangeGold", shopMain)), ("bgObj", shopResult),
 			("bgCanvas", shopResult.GetComponent<CanvasGroup> ()), ("itemObj", shopResultItem), ("itemLVText", Txt ("ShopResultLV", shopResultItem.transform)),
 			("itemImage", Img ("ShopResultImage", shopResultItem.transform)));
 		var reward = Add<RewardManager> (Go ("RewardManager"), ("rewardUtility", adUtility), ("shopManager", shopManager), ("playButton", rewardButton));
 		Set (shopManager, "rewardManager", reward);
+		OnClick (gemButtons [0], shopManager, "RandomWeapon");
+		OnClick (gemButtons [1], shopManager, "RandomCrew");
+		OnClick (gemButtons [2], shopManager, "GoldExchange");
+		OnClick (rewardButton, shopManager, "Reward");
 		Add<AdsManager> (Go ("AdsManager"));
 
 		// Settings panel.
@@ -516,20 +523,28 @@ public static class Scenes
 		var c = Shared (false);
 		var bmGo = Go ("BattleManager");
 		var screen = Panel ("VictoryScreen", c.canvas, false);
-		var victory = Add<Victory> (screen, ("victoryTitle", Title (screen, "VictoryTitle", "Victory!")),
-			("gameOverTitle", Title (screen, "GameOverTitle", "Game Over")),
-			("nextButton", ResultButton (screen, "NextButton")), ("respawnButton", ResultButton (screen, "RespawnButton")));
-		ResultButton (screen, "AgainButton");
-		ResultButton (screen, "BackButton");
+		var titles = new [] { Title (screen, "VictoryTitle", "Victory!"), Title (screen, "GameOverTitle", "Game Over") };
+		string[] results = { "NextButton", "RespawnButton", "AgainButton", "BackButton" };
+		var resultButtons = results.Select (n => ResultButton (screen, n)).ToArray ();
+		var victory = Add<Victory> (screen, ("victoryTitle", titles [0]), ("gameOverTitle", titles [1]),
+			("nextButton", resultButtons [0].gameObject), ("respawnButton", resultButtons [1].gameObject));
 		var pause = Panel ("PauseScreen", c.canvas, false);
 		Txt ("PausedText", pause.transform, "Paused");
+		var resume = Btn ("ResumeButton", pause.transform);
+		var pauseBack = Btn ("PauseBackButton", pause.transform);
+		var pauseButton = Btn ("PauseButton", c.canvas);
 		var battleMusic = Prefab ("BattleMusic", null, typeof (AudioSource));
-		Add<BattleManager> (bmGo, ("gameManager", c.gm), ("uiManager", c.ui), ("victory", victory), ("victoryScreen", screen),
-			("pauseScreen", pause), ("pauseButton", Btn ("PauseButton", c.canvas).gameObject), ("shadowSprite", Sprites ("Shadow", 38)),
+		var bm = Add<BattleManager> (bmGo, ("gameManager", c.gm), ("uiManager", c.ui), ("victory", victory), ("victoryScreen", screen),
+			("pauseScreen", pause), ("pauseButton", pauseButton.gameObject), ("shadowSprite", Sprites ("Shadow", 38)),
 			("itemPanelSprites", Sprites ("ItemPanel", 10)), ("waveText", Txt ("WaveText", c.canvas)), ("audioPrefab", battleMusic),
 			("normalBattle", new AudioClip { name = "NormalBattle" }), ("bossBattle", new AudioClip { name = "BossBattle" }));
+		OnClick (pauseButton, bm, "PauseButton");
+		OnClick (resume, bm, "ResumeButton");
+		OnClick (pauseBack, bm, "BackButton");
+		for (int i = 0; i < 3; i++) OnClick (resultButtons [i], bm, results [i]);
+		OnClick (resultButtons [3], bm, "BackButtonResult");
 		Set (c.gm, "battleManagerObj", bmGo);
-		Set (c.gm, "battleManager", bmGo.GetComponent<BattleManager> ());
+		Set (c.gm, "battleManager", bm);
 		FillPlaceholders ();
 	}
 
@@ -540,10 +555,10 @@ public static class Scenes
 		return t.gameObject;
 	}
 
-	static GameObject ResultButton (GameObject screen, string name)
+	static Button ResultButton (GameObject screen, string name)
 	{
 		var b = Btn (name, screen.transform);
 		Add<global::ResultButton> (b.gameObject, ("canvasGroup", b.GetComponent<CanvasGroup> ()), ("btn", b));
-		return b.gameObject;
+		return b;
 	}
 }

@@ -175,10 +175,10 @@ public class BattleTests : Game
 		Assert.True (Find ("GameOverTitle").activeSelf);
 		Assert.True (Find ("RespawnButton").activeSelf);
 		Assert.False (Find ("NextButton").activeSelf);
-		Run ("wait 1.5", "press BattleManager RespawnButton");
+		Run ("wait 1.5", "press RespawnButton");
 		Assert.True (Find ("VictoryScreen").activeSelf);
 		GM.GetGem (1);
-		Run ("press BattleManager RespawnButton");
+		Run ("press RespawnButton");
 		Assert.Equal (0, GM.GemInt ());
 		Assert.False (Find ("VictoryScreen").activeSelf);
 		Assert.Equal (Player.maxHP, Player.curHP);
@@ -188,15 +188,15 @@ public class BattleTests : Game
 	public void PauseStopsTimeResumeRestartsItAndBackReturnsToTown ()
 	{
 		ToBattle ();
-		Run ("press BattleManager PauseButton");
+		Run ("press PauseButton");
 		Assert.Equal (0f, Time.timeScale);
 		Assert.True (Find ("PauseScreen").activeSelf);
 		var enemy = Enemies [0].transform.position;
 		Run ("wait 2");
 		Assert.Equal (enemy, Enemies [0].transform.position);
-		Run ("press BattleManager ResumeButton");
+		Run ("press ResumeButton");
 		Assert.Equal (1f, Time.timeScale);
-		Run ("press BattleManager PauseButton", "press BattleManager BackButton", "wait 1.2");
+		Run ("press PauseButton", "press PauseBackButton", "wait 1.2");
 		Assert.Equal ("Main", Engine.SceneName);
 		Assert.Equal (1f, Time.timeScale);
 	}
@@ -206,16 +206,16 @@ public class BattleTests : Game
 	{
 		ToBattle (2, 4);
 		foreach (var enemy in Enemies) enemy.Damaged (null, 1e9, 0f, 0);
-		Run ("wait 1.5", "press BattleManager NextButton", "wait 1.2");
+		Run ("wait 1.5", "press NextButton", "wait 1.2");
 		Assert.Equal ("5/5", TextOf ("WaveText"));
 		Assert.Equal ("BossBattle", BattleManager.audioObj.GetComponent<AudioSource> ().clip.name);
 		foreach (var enemy in Enemies) enemy.Damaged (null, 1e9, 0f, 0);
-		Run ("wait 1.5", "press BattleManager NextButton", "wait 1.2");
+		Run ("wait 1.5", "press NextButton", "wait 1.2");
 		Assert.Equal (3, PlayerPrefs.GetInt ("Stage"));
 		Assert.Equal ("1/5", TextOf ("WaveText"));
 		Assert.Equal ("NormalBattle", BattleManager.audioObj.GetComponent<AudioSource> ().clip.name);
 		foreach (var enemy in Enemies) enemy.Damaged (null, 1e9, 0f, 0);
-		Run ("wait 1.5", "press BattleManager AgainButton", "wait 1.2");
+		Run ("wait 1.5", "press AgainButton", "wait 1.2");
 		Assert.Equal ("Battle", Engine.SceneName);
 		Assert.Equal ("1/5", TextOf ("WaveText"));
 		Assert.Equal (3, PlayerPrefs.GetInt ("Stage"));

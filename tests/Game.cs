@@ -39,7 +39,7 @@ public abstract class Game : IDisposable
 	/// <summary>The title's start button, then the town.</summary>
 	protected void ToTown ()
 	{
-		Run ("wait 1.1", "press Title LoadMainScene", "wait 2");
+		Run ("wait 1.1", "press StartButton", "wait 2");
 		Assert.Equal ("Main", Engine.SceneName);
 	}
 

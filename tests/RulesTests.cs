@@ -51,6 +51,20 @@ public class RulesTests : Game
 	}
 
 	[Fact]
+	public void AClickDoesNothingWhileItsButtonIsOff ()
+	{
+		Run ("press StartButton", "wait 2");
+		Assert.Equal ("Title", Engine.SceneName);
+		ToTown ();
+		Run ("press UIManager DispalyIndivisualMenuDirect 1", "wait 0.3", "press WeaponItem:1 ShowDetail", "press WeaponBuyButton");
+		Run ("press UIManager DispalyIndivisualMenuDirect 6", "wait 0.3", "press GoldExchangeButton");
+		Assert.Equal (0d, GM.GoldValue ());
+		Assert.Equal (0, GM.GemInt ());
+		Assert.Equal (2, GM.inventoryWeaponList.Count);
+		Assert.Contains ("GoldExchangeButton is not interactable", printed);
+	}
+
+	[Fact]
 	public void UnlockingAShipNeedsItsGold ()
 	{
 		ToTown ();

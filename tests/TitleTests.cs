@@ -12,7 +12,7 @@ public class TitleTests : Game
 		Assert.False (Get<Button> ("StartButton").interactable);
 		Run ("wait 0.2");
 		Assert.True (Get<Button> ("StartButton").interactable);
-		Run ("press Title LoadMainScene", "wait 1");
+		Run ("press StartButton", "wait 1");
 		Assert.Equal ("Title", UnityEngine.Engine.SceneName);
 		Run ("wait 0.6");
 		Assert.Equal ("Main", UnityEngine.Engine.SceneName);

@@ -43,6 +43,9 @@ public class TownTests : Game
 		Assert.True (Find ("Player").transform.position.x > start.x + 1f);
 		Assert.True (Find ("ShipyardButton").activeSelf);
 		Assert.Contains (Find ("ShipyardButton").transform, ProCamera2D.Instance.CameraTargets);
+		Run ("press ShipyardButton", "wait 0.3");
+		Assert.True (Find ("ShipMenu").activeSelf);
+		Run ("press UIManager CloseIndivisualHome 0", "wait 0.5");
 		Run ("stick 0 -1", "wait 1.5", "stick 0 0", "wait 0.5");
 		Assert.False (Find ("ShipyardButton").activeSelf);
 		Assert.DoesNotContain (Find ("ShipyardButton").transform, ProCamera2D.Instance.CameraTargets);
@@ -130,7 +133,7 @@ public class TownTests : Game
 		GM.GetGold (offered.price);
 		Run ("press WeaponItem:2 ShowDetail", "wait 0.2");
 		Assert.True (Get<Button> ("WeaponBuyButton").interactable);
-		Run ("press UIManager BuyCurrentWeapon", "wait 0.2");
+		Run ("press WeaponBuyButton", "wait 0.2");
 		Assert.Equal (0d, GM.GoldValue ());
 		Assert.Same (offered, GM.inventoryWeaponList.Last ());
 		Assert.Equal (4, GM.weaponShopList.Count);
@@ -156,7 +159,7 @@ public class TownTests : Game
 		Assert.Equal (GM.FormatNumberDouble (offered.price), TextOf ("RecruitPrice"));
 		Assert.False (Get<Button> ("RecruitBuyButton").interactable);
 		GM.GetGold (offered.price);
-		Run ("press CrewItem:3 ShowCrewDetail", "wait 0.2", "press UIManager BuyCurrentCrew", "wait 0.2");
+		Run ("press CrewItem:3 ShowCrewDetail", "wait 0.2", "press RecruitBuyButton", "wait 0.2");
 		Assert.Same (offered, GM.inventoryCrewList.Last ());
 		Assert.Equal (4, Find ("RecruitedCrew").transform.childCount);
 		Assert.Matches ("^04:5[0-9]$", TextOf ("CrewRecruitTime"));
@@ -214,7 +217,7 @@ public class TownTests : Game
 		GM.GetGold (1e4);
 		Run ("press UIManager SwitchInvenoryMainPanel 0", "wait 0.2", "press ExpandPanel ShowExpandMenu", "wait 0.2");
 		Assert.Equal ("707", TextOf ("ExpandPrice"));
-		Run ("press UIManager BuyExpandInventory", "wait 0.2");
+		Run ("press ExpandBuyButton", "wait 0.2");
 		Assert.Equal (20, GM.InventoryCapaInt ());
 		Assert.Equal ("4/20", TextOf ("InventoryCapacity"));
 	}
@@ -225,14 +228,14 @@ public class TownTests : Game
 		Run ("press UIManager DispalyIndivisualMenuDirect 6", "wait 0.3");
 		Assert.False (Get<Button> ("RandomWeaponButton").interactable);
 		Assert.True (Get<Button> ("RewardButton").interactable);
-		Run ("press ShopMenu Reward");
+		Run ("press RewardButton");
 		Assert.Equal (3, GM.GemInt ());
 		Assert.True (Get<Button> ("RandomWeaponButton").interactable);
-		Run ("press ShopMenu RandomWeapon", "wait 0.6", "press ShopMenu ClosePanel", "press ShopMenu RandomCrew", "wait 0.6");
+		Run ("press RandomWeaponButton", "wait 0.6", "press ShopMenu ClosePanel", "press RandomCrewButton", "wait 0.6");
 		Assert.Equal (4, GM.inventoryWeaponList.Last ().rarity);
 		Assert.Equal (4, GM.inventoryCrewList.Last ().rarity);
 		Assert.Equal ("LV 1", TextOf ("ShopResultLV"));
-		Run ("press ShopMenu GoldExchange");
+		Run ("press GoldExchangeButton");
 		Assert.Equal (0, GM.GemInt ());
 		Assert.Equal (250d, GM.GoldValue ());
 		Assert.False (Get<Button> ("GoldExchangeButton").interactable);
@@ -271,7 +274,7 @@ public class TownTests : Game
 		GM.GetGold (1000);
 		GM.UnlockMerchantShip ();
 		GM.GetGold (-1000);
-		Run ("wait 10", "press MerchantShip GetPresent", "wait 1");
+		Run ("wait 10", "press Present", "wait 1");
 		Assert.InRange (GM.GoldValue (), 9.9, 10.2);
 		Assert.Equal (0, GM.GemInt ());
 		Assert.False (Find ("Present").activeSelf);
@@ -280,7 +283,7 @@ public class TownTests : Game
 		Program.Start ();
 		ToTown ();
 		double before = GM.GoldValue ();
-		Run ("press MerchantShip GetPresent", "wait 1");
+		Run ("press Present", "wait 1");
 		Assert.InRange (GM.GoldValue () - before, 300, 302);
 		Assert.Equal (1, GM.GemInt ());
 	}

@@ -23,10 +23,24 @@ namespace UnityEngine.UI
     public class Button : Behaviour
     {
         public bool interactable = true;
+        public Events.UnityEvent onClick { get; } = new Events.UnityEvent();
     }
 
     public class Outline : Behaviour
     {
         public Color effectColor;
+    }
+}
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+
+    /// <summary>The calls a click makes, in the order they were added.</summary>
+    public class UnityEvent
+    {
+        readonly System.Collections.Generic.List<UnityAction> calls = new System.Collections.Generic.List<UnityAction>();
+        public void AddListener(UnityAction call) => calls.Add(call);
+        public void Invoke() { foreach (var call in calls.ToArray()) call(); }
     }
 }
