@@ -338,8 +338,8 @@ public static class Scenes
 		Set (ui, "inventoryWeaponPanel", Go ("WeaponList", weaponTab.transform));
 		Set (ui, "inventoryCrewPanel", Go ("CrewList", crewTab.transform));
 		Set (ui, "inventoryCapaText", Txt ("InventoryCapacity", main));
-		Set (ui, "itemPrefab", ItemPrefab ("WeaponItem", "ShowDetail"));
-		Set (ui, "itemCrewPrefab", ItemPrefab ("CrewItem", "ShowCrewDetail"));
+		Set (ui, "itemPrefab", ItemPrefab ("WeaponItem"));
+		Set (ui, "itemCrewPrefab", ItemPrefab ("CrewItem"));
 		var equipIcon = Prefab ("EquippedIcon", null, typeof (Image));
 		equipIcon.GetComponent<Image> ().enabled = false;
 		Set (ui, "inventoryEquipIcon", equipIcon);
@@ -386,7 +386,7 @@ public static class Scenes
 	}
 
 	// Each cell's child 0 holds the item image, LV text, new mark, rarity and lock (InventoryItem.SetItem).
-	static GameObject ItemPrefab (string name, string click)
+	static GameObject ItemPrefab (string name)
 	{
 		var p = Prefab (name, null, typeof (Button), typeof (InventoryItem));
 		var frame = Go ("Frame", p.transform);
