@@ -524,8 +524,10 @@ public static class Scenes
 		var bmGo = Go ("BattleManager");
 		var screen = Panel ("VictoryScreen", c.canvas, false);
 		var titles = new [] { Title (screen, "VictoryTitle", "Victory!"), Title (screen, "GameOverTitle", "Game Over") };
-		string[] results = { "NextButton", "RespawnButton", "AgainButton", "BackButton" };
-		var resultButtons = results.Select (n => ResultButton (screen, n)).ToArray ();
+		// The result screen's buttons and the BattleManager method each one's click calls.
+		(string name, string click)[] results = {
+			("NextButton", "NextButton"), ("RespawnButton", "RespawnButton"), ("AgainButton", "AgainButton"), ("BackButton", "BackButtonResult") };
+		var resultButtons = results.Select (r => ResultButton (screen, r.name)).ToArray ();
 		var victory = Add<Victory> (screen, ("victoryTitle", titles [0]), ("gameOverTitle", titles [1]),
 			("nextButton", resultButtons [0].gameObject), ("respawnButton", resultButtons [1].gameObject));
 		var pause = Panel ("PauseScreen", c.canvas, false);
@@ -541,8 +543,7 @@ public static class Scenes
 		OnClick (pauseButton, bm, "PauseButton");
 		OnClick (resume, bm, "ResumeButton");
 		OnClick (pauseBack, bm, "BackButton");
-		for (int i = 0; i < 3; i++) OnClick (resultButtons [i], bm, results [i]);
-		OnClick (resultButtons [3], bm, "BackButtonResult");
+		for (int i = 0; i < results.Length; i++) OnClick (resultButtons [i], bm, results [i].click);
 		Set (c.gm, "battleManagerObj", bmGo);
 		Set (c.gm, "battleManager", bm);
 		FillPlaceholders ();
