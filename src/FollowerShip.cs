@@ -88,11 +88,13 @@ public class FollowerShip : MonoBehaviour {
 	}
 	
 	void Activate () {
+		// A ghost ship's weapon already holds the power that GhostShip.Launch added; it is kept.
+		double _launchedPower = equippedWeapon.damage;
 		equippedWeapon = gameManager.CreateNewWeapon(1,false);
 		// Damage is 10% of the ship's max HP; for example, 500 HP gives 50 damage per ball.
 		equippedWeapon.damage = maxHP * 0.10f;
 		if(ghostShip){
-			equippedWeapon.damage = gameManager.captainHP * 0.10f;
+			equippedWeapon.damage = gameManager.captainHP * 0.10f + _launchedPower;
 		}
 		equippedWeapon.accuracy = 80f;
 		equippedWeapon.range = 0.8f;
@@ -145,7 +147,8 @@ public class FollowerShip : MonoBehaviour {
 				// Full HP only comes back when the timer ends; damage taken while dead is ignored
 				// by OnTriggerEnter2D.
 				curHP = maxHP;
-				currentState = State.Attack;
+				// Attacks again if enemies are left, else follows the player.
+				SetPlayerPosandMoveDirection();
 				spriteRenderer.DOFade(1f,0.5f);
 			}
 		}
@@ -188,7 +191,7 @@ public class FollowerShip : MonoBehaviour {
 			if(!healing){currentState = State.Attack;}
 		} else {
 			playerPos = gameManager.playerObj.transform.position;
-			currentState = State.Following;
+			if(!healing){currentState = State.Following;}
 			float _dx = transform.position.x - playerPos.x;
 			float _dy = transform.position.y - playerPos.y;
 			float _rad = Mathf.Atan2(_dy,_dx);

@@ -1838,9 +1838,9 @@ public class PlayerShip : MonoBehaviour {
         float tempDuration = skillDurationCap[17];
 
         double positiveValue = gameManager.captainHP * 0.10f;
-        // Unlike the other skills, there is no base term here, so the value is 0 when
-        // boostedSkillPower is 0.
-        double hp = positiveValue * gameManager.boostedSkillPower;
+        // The base term comes with the ghost's own weapon (FollowerShip.Activate), so only the
+        // level and power terms of the other skills are added here.
+        double hp = (positiveValue * 0.1f * gameManager.skillList[17].lv) + positiveValue * gameManager.boostedSkillPower;
 
         GameObject instance = Instantiate(ghostShipPrefab, new Vector3(this.transform.position.x, this.transform.position.y - 0.25f, (this.transform.position.y - 0.25f) * 0.01f), Quaternion.identity);
         instance.GetComponent<GhostShip>().Launch(tempDuration, hp);

@@ -226,6 +226,7 @@ public class BattleTests : Game
 	{
 		ES2.Save<int> (1, "FollowerShip");
 		ToBattle ();
+		Player.maxHP = Player.curHP = 1e12;
 		var follower = Get<FollowerShip> ("FollowerShip");
 		Assert.True (follower.gameObject.activeSelf);
 		Assert.True (WaitUntil (() => Count ("SwivelBall") > 0, 6));
@@ -236,10 +237,26 @@ public class BattleTests : Game
 		Assert.Equal (FollowerShip.State.Dead, follower.currentState);
 		Assert.True (WaitUntil (() => follower.currentState == FollowerShip.State.Attack, 21));
 		Assert.Equal (Field<double> (follower, "maxHP"), Field<double> (follower, "curHP"));
+		GM.skillList [17].lv = 2;
 		Player.StartSkill (17);
 		Run ("wait 0.1");
 		Assert.Equal (1, Count ("GhostShip"));
-		Run ("wait 22");
+		// Its shots carry 10% of the captain's HP, plus 10% of that a skill level.
+		Run ("wait 1.5");
+		Assert.InRange (Get<FollowerShip> ("GhostShip").equippedWeapon.damage / (GM.captainHP * 0.1), 1.199, 1.201);
+		Run ("wait 20.5");
 		Assert.Equal (0, Count ("GhostShip"));
+		// The player and the last enemy sink together: after the respawn, the sunk follower stays
+		// down until healed, then follows the player.
+		follower.Damaged (blow, 0f, false, 0);
+		Player.curHP = 1;
+		Player.Damaged (blow, 0f, false, 0);
+		foreach (var enemy in Enemies) enemy.Damaged (null, 1e9, 0f, 0);
+		GM.GetGem (1);
+		Run ("wait 1.5", "press RespawnButton", "wait 1");
+		Assert.Equal (FollowerShip.State.Dead, follower.currentState);
+		Assert.True (WaitUntil (() => follower.currentState != FollowerShip.State.Dead, 20));
+		Assert.Equal (FollowerShip.State.Following, follower.currentState);
+		Run ("wait 4");
 	}
 }
