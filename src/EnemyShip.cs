@@ -944,7 +944,8 @@ public class EnemyShip : MonoBehaviour
 
     public void Burn(float time, double damage)   //火傷
     {
-        if (statusEffectBurn || statusEffectResit[0])
+        // A sunk ship takes no fire: its tick would run the sink branch again.
+        if (statusEffectBurn || statusEffectResit[0] || currentState == State.Dead)
         {
             //nothing todo
         }
