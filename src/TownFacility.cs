@@ -33,6 +33,9 @@ public class TownFacility : MonoBehaviour {
 	
 	private void OnTriggerEnter2D(Collider2D c){
 		if (c.gameObject.tag == "Player" || c.gameObject.tag == "PlayerRamAttack"){
+			// A fade-out still running from the last exit is stopped, so it cannot hide the button.
+			buttonObj.transform.DOKill();
+			canvasGroup.DOKill();
 			// Resetting to the lower position first makes the button slide up from the same spot
 			// on every entry.
 			buttonObj.transform.localPosition = buttonTweenPos;

@@ -43,6 +43,14 @@ public class TownTests : Game
 		Assert.True (Find ("Player").transform.position.x > start.x + 1f);
 		Assert.True (Find ("ShipyardButton").activeSelf);
 		Assert.Contains (Find ("ShipyardButton").transform, ProCamera2D.Instance.CameraTargets);
+		// Leaving and coming back within the button's fade keeps it.
+		var ship = Find ("Player").transform;
+		var inside = ship.position;
+		ship.position = start;
+		Run ("wait 0.1");
+		ship.position = inside;
+		Run ("wait 0.5");
+		Assert.True (Find ("ShipyardButton").activeSelf);
 		Run ("press ShipyardButton", "wait 0.3");
 		Assert.True (Find ("ShipMenu").activeSelf);
 		Run ("press UIManager CloseIndivisualHome 0", "wait 0.5");
