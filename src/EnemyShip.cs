@@ -183,6 +183,8 @@ public class EnemyShip : MonoBehaviour
 
     void EnemyStart()
     {
+        // A ship sunk in its first second stays sunk.
+        if (currentState == State.Dead) { return; }
         currentState = State.Attack;
         transform.GetChild(3).gameObject.SetActive(true);
     }
@@ -1092,9 +1094,9 @@ public class EnemyShip : MonoBehaviour
     {
         float rad = AttackAngle(playerPos);
         Vector3 impactSurface = ImpactArea(rad, 8f);
-        // The impulse is the negated impact point: the ship's own position plus 8 units toward the
-        // player, pushing it away from the player. The force grows with distance from the origin.
-        rb.AddForce(new Vector2(impactSurface.x, impactSurface.y) * -1, ForceMode2D.Impulse);
+        // The impulse is the negated offset to the impact point 8 units toward the player, pushing
+        // the ship away from the player.
+        rb.AddForce(new Vector2(impactSurface.x - transform.position.x, impactSurface.y - transform.position.y) * -1, ForceMode2D.Impulse);
     }
 
     float SetNextSearchCap(float time)

@@ -51,7 +51,7 @@ public class StageButton : MonoBehaviour
 		// Running tweens are killed first so a half-finished fade cannot override the reset state.
 		canvasGroup.DOKill ();
 		canvasGroup.DOFade (0f, 0f);
-		flagImage.DOKill ();
+		flagImage.transform.DOKill ();
 		flagImage.transform.localPosition = startPos;
 		stageText.DOKill ();
 		stageText.DOFade (0f, 0f);
