@@ -742,6 +742,9 @@ public class EnemyShip : MonoBehaviour
 
     void CheckCannonBallStatusEffect(Weapon weapon)   //CannonBallScriptが持つWeaponScriptを見てStatus異常にするかを取得する
     {
+        // A ball that just sank the ship sets no effect on the wreck: a stun would undo its Dead
+        // state, and a burn tick would run the sink branch again.
+        if (currentState == State.Dead) { return; }
         if (StatEffectLot(weapon.blind + gameManager.blind))
         {
             Blind(5f);
@@ -946,8 +949,7 @@ public class EnemyShip : MonoBehaviour
 
     public void Burn(float time, double damage)   //火傷
     {
-        // A sunk ship takes no fire: its tick would run the sink branch again.
-        if (statusEffectBurn || statusEffectResit[0] || currentState == State.Dead)
+        if (statusEffectBurn || statusEffectResit[0])
         {
             //nothing todo
         }

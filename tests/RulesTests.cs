@@ -117,17 +117,18 @@ public class RulesTests : Game
 		double loss = Loss (enemy, () => enemy.Damaged (Blow (1000), 0, 0f, 0));
 		Assert.InRange (GM.GoldValue () - gold, System.Math.Floor (loss) - 1, System.Math.Floor (loss));
 		GM.skillGoldRush = false;
-		// Sinking pays the ship's gold once, and a killing ball that burns sets no fire on the
-		// wreck; later balls pass through it.
+		// Sinking pays the ship's gold once, and a killing ball that stuns and burns leaves the
+		// wreck sunk and unburnt; later balls pass through it.
 		enemy.shipGold = 50;
 		gold = GM.GoldValue ();
 		int left = GM.enemyObjList.Count;
 		var burning = Blow (2e6);
-		burning.burn = 1f;
+		burning.burn = burning.stun = 1f;
 		Object.Instantiate (GM.cannonBallPrefab, enemy.transform.position + new Vector3 (0f, 0.04f, 0f), Quaternion.identity).GetComponent<CannonBall> ().Launch (burning, enemy.transform.position, 1f, false);
 		Run ("wait 0.1");
 		Assert.Equal (gold + 50, GM.GoldValue ());
 		Assert.Equal (left - 1, GM.enemyObjList.Count);
+		Assert.Equal (EnemyShip.State.Dead, enemy.currentState);
 		Assert.False (enemy.statusEffectBurn);
 		var ball = Object.Instantiate (GM.cannonBallPrefab, enemy.transform.position + new Vector3 (0f, 0.04f, 0f), Quaternion.identity);
 		ball.GetComponent<CannonBall> ().weapon = Blow (100);
