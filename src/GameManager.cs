@@ -868,11 +868,11 @@ public class GameManager : MonoBehaviour {
         float bounce = bounceStat;
 
         //排他処理　0の場合はプライマリスキルをなしに
-        int spumize = id;
-        if (spumize >= 15) {
-            spumize = 0;
+        int primaryID = id;
+        if (primaryID >= 15) {
+            primaryID = 0;
         }
-        int graphicID = (spumize * 16) + vari;
+        int graphicID = (primaryID * 16) + vari;
         string fileName = weapon.ToString();
         string spriteName = fileName + "_" + graphicID;
         Sprite itemImage = Load(fileName, spriteName);
@@ -1189,7 +1189,7 @@ public class GameManager : MonoBehaviour {
 
     public void SpawnEnemy(Enemy enemyData, int lv, int type, Vector3 pos)
     {
-        string abc = string.Empty;
+        string typeLetter = string.Empty;
         string id = string.Empty;
 
         int enemyID = enemyData.id;
@@ -1198,15 +1198,15 @@ public class GameManager : MonoBehaviour {
         // type 2, id 7 gives "C 7". A type above 3 leaves the letter empty.
         if (enemyID <= 30) {
             if (type == 0) {
-                abc = "A";
+                typeLetter = "A";
             } else if (type == 1) {
-                abc = "B";
+                typeLetter = "B";
             } else if (type == 2) {
-                abc = "C";
+                typeLetter = "C";
             } else if (type == 3) {
-                abc = "D";
+                typeLetter = "D";
             }
-            id = abc + " " + enemyID.ToString();
+            id = typeLetter + " " + enemyID.ToString();
         } else if (enemyID == 31) {
             id = "Boss 1";
         } else if (enemyID == 32) {
@@ -1227,7 +1227,7 @@ public class GameManager : MonoBehaviour {
 
         Weapon enemyWeapon = CreateNewWeapon(lv, false);
 
-        RuntimeAnimatorController sprite = Resources.Load<RuntimeAnimatorController>(id);
+        RuntimeAnimatorController controller = Resources.Load<RuntimeAnimatorController>(id);
 
         // shadowSprite is indexed by the raw enemy id, so it needs an entry for every id up to 37.
         Sprite shadow = battleManager.shadowSprite[enemyID];
@@ -1245,12 +1245,12 @@ public class GameManager : MonoBehaviour {
 
         GameObject newEnemy = Instantiate(enemyShipPrefab);
 
-        float rotSpeed = UnityEngine.Random.Range(1f, 3f);
-        float evalution = UnityEngine.Random.Range(0.1f, 1.3f);
-        float range = UnityEngine.Random.Range(2f, 4f);
-        float speed = UnityEngine.Random.Range(3.5f, 5.5f);
-        float spawn = UnityEngine.Random.Range(1f, 5f);
-        float attack = UnityEngine.Random.Range(3f, 5f);
+        float searchTime = UnityEngine.Random.Range(1f, 3f);
+        float searchArea = UnityEngine.Random.Range(0.1f, 1.3f);
+        float shotTime = UnityEngine.Random.Range(2f, 4f);
+        float shipSpeed = UnityEngine.Random.Range(3.5f, 5.5f);
+        float wanderTime = UnityEngine.Random.Range(1f, 5f);
+        float regularTime = UnityEngine.Random.Range(3f, 5f);
 
         // Elites, which are type 3 or any id 31 and up, get 5x HP, 1.5x weapon damage and 3x gold.
         // Their movement values are fixed instead of rolled.
@@ -1259,12 +1259,12 @@ public class GameManager : MonoBehaviour {
             enemyWeapon.damage = enemyWeapon.damage * 1.5f;
             dropGold = dropGold * 3;
 
-            rotSpeed = 1;
-            evalution = 0.2f;
-            range = 2;
-            speed = 5.5f;
-            spawn = 1f;
-            attack = 5;
+            searchTime = 1;
+            searchArea = 0.2f;
+            shotTime = 2;
+            shipSpeed = 5.5f;
+            wanderTime = 1f;
+            regularTime = 5;
         }
 
         // Id 37 overrides HP and ignores the goldDrop bonus. Its reward scales with captain level
@@ -1276,10 +1276,10 @@ public class GameManager : MonoBehaviour {
         }
 
         if (enemyWeapon.weaponType == Weapon.WeaponType.Swivel) {
-            range = range / 2;
+            shotTime = shotTime / 2;
         }
 
-        newEnemy.GetComponent<EnemyShip>().SetEnemyStatus(enemyID, lv, hp, dropGold, enemyData, enemyWeapon, pos, sprite, shadow, isElite, rotSpeed, evalution, range, speed, spawn, attack);
+        newEnemy.GetComponent<EnemyShip>().SetEnemyStatus(enemyID, lv, hp, dropGold, enemyData, enemyWeapon, pos, controller, shadow, isElite, searchTime, searchArea, shotTime, shipSpeed, wanderTime, regularTime);
 
         enemyObjList.Add(newEnemy);
     }
@@ -1798,11 +1798,11 @@ public class GameManager : MonoBehaviour {
         float bounce = bounceStat;
 
         //排他処理　0の場合はプライマリスキルをなしに
-        int spumize = id;
-        if (spumize >= 15) {
-            spumize = 0;
+        int primaryID = id;
+        if (primaryID >= 15) {
+            primaryID = 0;
         }
-        int graphicID = (spumize * 16) + variation;
+        int graphicID = (primaryID * 16) + variation;
         string fileName = weapon.ToString();
         string spriteName = fileName + "_" + graphicID;
         Sprite itemImage = Load(fileName, spriteName);
