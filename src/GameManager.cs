@@ -512,25 +512,19 @@ public class GameManager : MonoBehaviour {
     //武器所持数
     public int InventoryItemInt()
     {
-        int val;
-        val = inventoryWeaponList.Count;
-        return val;
+        return inventoryWeaponList.Count;
     }
 
     //クルー所持数
     public int InventoryCrewInt()
     {
-        int val;
-        val = inventoryCrewList.Count;
-        return val;
+        return inventoryCrewList.Count;
     }
 
     //所持できる武器最大数
     public int InventoryCapaInt()
     {
-        int val;
-        val = inventoryCapacity;
-        return val;
+        return inventoryCapacity;
     }
 
     //所持できる武器数を増やす
@@ -556,25 +550,19 @@ public class GameManager : MonoBehaviour {
     //装備できるクルー最大人数
     public int MaxEquipCrew()
     {
-        int val;
-        val = maxEquipCrew;
-        return val;
+        return maxEquipCrew;
     }
 
     //現在所持HP
     public double PlayerHP()
     {
-        double val;
-        val = playerShip.maxHP;
-        return val;
+        return playerShip.maxHP;
     }
 
     //現在所持金
     public double GoldValue()
     {
-        double val = 0;
-        val = gold;
-        return val;
+        return gold;
     }
 
     //獲得Gold
@@ -590,9 +578,7 @@ public class GameManager : MonoBehaviour {
     //現在所持Gem
     public int GemInt()
     {
-        int val;
-        val = gem;
-        return val;
+        return gem;
     }
 
     //獲得Gem
@@ -922,8 +908,7 @@ public class GameManager : MonoBehaviour {
 
     private float Random5percent()
     {
-        float val = UnityEngine.Random.Range(0.95f, 1.0f);
-        return val;
+        return UnityEngine.Random.Range(0.95f, 1.0f);
     }
 
     //クルー購入
@@ -1085,18 +1070,18 @@ public class GameManager : MonoBehaviour {
             return (value / 1E+15).ToString("0.00") + " q";
         } else if (value >= 1E+12) {
             return (value / 1E12).ToString("0.00") + " T";
-        } else if (value >= (double)1E+9) {
-            return (value / (double)1E9).ToString("0.00") + " B";
-        } else if (value >= (double)1E+6) {
-            return (value / (double)1E6).ToString("0.00") + " M";
-        } else if (value >= (double)1E+3) {
-            return (value / (double)1E3).ToString("0.00") + " K";
-        } else if (value < (double)1E3) {
+        } else if (value >= 1E+9) {
+            return (value / 1E9).ToString("0.00") + " B";
+        } else if (value >= 1E+6) {
+            return (value / 1E6).ToString("0.00") + " M";
+        } else if (value >= 1E+3) {
+            return (value / 1E3).ToString("0.00") + " K";
+        } else if (value < 1E3) {
             return System.Math.Floor(value).ToString();
         }
 
         // Reached only when none of the comparisons above hold, such as for NaN.
-        return (value).ToString();
+        return value.ToString();
     }
 
     public void SortWeaponByLV()
@@ -1498,15 +1483,10 @@ public class GameManager : MonoBehaviour {
 
     public bool StatEffectLot(float statValue)
     {
-        bool lot = false;
         // lotVal is in 0.01..100 and statValue is a fraction. Example: 0.1 gives about a 10%
         // chance. A value of 0 or below never succeeds, and 1 or above always succeeds.
         float lotVal = Random.Range(0.01f, 100);
-        if (lotVal <= statValue * 100) {
-            lot = true;
-        }
-
-        return lot;
+        return lotVal <= statValue * 100;
     }
 
     public void SetCrewBoostedVSElite(float dmg, float def, float crit)
@@ -1639,8 +1619,7 @@ public class GameManager : MonoBehaviour {
     public double Value10Double(int lv)
     {
         // Same curve with fact fixed at 10. Example: lv 2 gives 12 + 10 = 22.
-        double val = (10 * System.Math.Pow(1.2, (lv - 1))) + (lv - 1) * 10;
-        return val;
+        return (10 * System.Math.Pow(1.2, (lv - 1))) + (lv - 1) * 10;
     }
 
     public double PowHPDouble(int lv, double fact)
@@ -1649,16 +1628,14 @@ public class GameManager : MonoBehaviour {
         // lv 1, fact 100 gives 100; lv 2 gives 120 + 100 = 220; lv 11 gives about 619 + 1000 =
         // 1619. The exponential term dominates at high levels, which is why gold and HP are kept
         // as double.
-        double val = (fact * System.Math.Pow(1.2, (lv - 1))) + (lv - 1) * fact;
-        return val;
+        return (fact * System.Math.Pow(1.2, (lv - 1))) + (lv - 1) * fact;
     }
 
     public double PowGoldDouble(int lv, double fact)
     {
         // Same formula as PowHPDouble, kept separate for gold scaling. Example: lv 3, fact 300
         // gives 300 * 1.44 + 600 = 1032.
-        double val = (fact * System.Math.Pow(1.2, (lv - 1))) + (lv - 1) * fact;
-        return val;
+        return (fact * System.Math.Pow(1.2, (lv - 1))) + (lv - 1) * fact;
     }
 
     /* 特定武器の生成(報酬用) */
@@ -1912,11 +1889,7 @@ public class GameManager : MonoBehaviour {
 
     public bool CheckTreasureShip()
     {
-        bool bol = false;
-        if (treasureShipTimer >= 300) {
-            bol = true;
-        }
-        return bol;
+        return treasureShipTimer >= 300;
     }
 
     public void ResetTresureShipTimer()
@@ -1988,8 +1961,7 @@ public class GameManager : MonoBehaviour {
     public void TwitterButton()
     {
         // The gem reward is given once per install, tracked by a PlayerPrefs flag.
-        int check = PlayerPrefs.GetInt("TWITTERGEM");
-        if (check == 0) {
+        if (PlayerPrefs.GetInt("TWITTERGEM") == 0) {
             PlayerPrefs.SetInt("TWITTERGEM", 1);
             GetGem(5);
             MasterAudio.PlaySound("Pickup_Coins03");
@@ -1999,8 +1971,7 @@ public class GameManager : MonoBehaviour {
 
     public void FacebookButton()
     {
-        int check = PlayerPrefs.GetInt("FACEBOOKGEM");
-        if (check == 0) {
+        if (PlayerPrefs.GetInt("FACEBOOKGEM") == 0) {
             PlayerPrefs.SetInt("FACEBOOKGEM", 1);
             GetGem(5);
             MasterAudio.PlaySound("Pickup_Coins03");
