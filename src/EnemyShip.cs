@@ -161,7 +161,6 @@ public class EnemyShip : MonoBehaviour
 
         //今のところ仕様的にアンカーポイントを動かすスキルがない。Awake関数内でアンカーポイントを一回だけ設定しておくべし
         anchorPoint = new Vector3(this.transform.position.x-0.1f, this.transform.position.y-0.1f, 0);
-        Vector3 dir = (anchorPoint - this.transform.position).normalized;
 
         //HPの初期化
         curHP = maxHP;
@@ -544,15 +543,15 @@ public class EnemyShip : MonoBehaviour
         Vector3 DamagePos = new Vector3(damagePosX, transform.position.y + 0.07f, (transform.position.y - 0.07f) * 0.01f);    //被弾場所にランダム値なし
         if (damageType == 0)
         {
-            GameObject effectObj = Instantiate(gameManager.damageEffectPrefabs[damageEffectRandom], DamagePos, Quaternion.identity);
+            Instantiate(gameManager.damageEffectPrefabs[damageEffectRandom], DamagePos, Quaternion.identity);
         }
         else if (damageType == 1)
         {
-            GameObject effectObj = Instantiate(gameManager.swivelDamageEffects[damageEffectRandom], DamagePos, Quaternion.identity);
+            Instantiate(gameManager.swivelDamageEffects[damageEffectRandom], DamagePos, Quaternion.identity);
         }
         else if (damageType == 2)
         {
-            GameObject effectObj = Instantiate(gameManager.falconetDamageEffects[damageEffectRandom], DamagePos, Quaternion.identity);
+            Instantiate(gameManager.falconetDamageEffects[damageEffectRandom], DamagePos, Quaternion.identity);
         }
 
         //被弾フレーム
@@ -582,11 +581,11 @@ public class EnemyShip : MonoBehaviour
                 damageEffectRandom = UnityEngine.Random.Range(0, 5);
                 Instantiate(gameManager.goldRushEffect[damageEffectRandom], DamagePos + vec, Quaternion.identity);
             }
-            GameObject gd = Instantiate(gameManager.goldTextPrefab);
-            gd.transform.SetParent(canvasObj.transform);
+            GameObject goldText = Instantiate(gameManager.goldTextPrefab);
+            goldText.transform.SetParent(canvasObj.transform);
             //プレイヤーのゴールドテキスト
-            gd.transform.SetParent(gameManager.playerCanvasObj.transform);
-            gd.GetComponent<DamageText>().GetGold(gameManager.FormatNumberDouble(deliverGold));
+            goldText.transform.SetParent(gameManager.playerCanvasObj.transform);
+            goldText.GetComponent<DamageText>().GetGold(gameManager.FormatNumberDouble(deliverGold));
             gameManager.SEGold();
 
         }
@@ -634,9 +633,9 @@ public class EnemyShip : MonoBehaviour
     {
         if(shipGoldForText > 0)
         {
-            GameObject gd = Instantiate(gameManager.goldTextPrefab);
-            gd.transform.SetParent(canvasObj.transform);    //canvasObj自体には取得アニメーションがあるから注意
-            gd.GetComponent<DamageText>().GetGold(gameManager.FormatNumberDouble(shipGoldForText));
+            GameObject goldText = Instantiate(gameManager.goldTextPrefab);
+            goldText.transform.SetParent(canvasObj.transform);    //canvasObj自体には取得アニメーションがあるから注意
+            goldText.GetComponent<DamageText>().GetGold(gameManager.FormatNumberDouble(shipGoldForText));
 
             gameManager.SEGold();
         }
@@ -728,16 +727,10 @@ public class EnemyShip : MonoBehaviour
     }
     bool StatEffectLot(float statValue)
     {
-        bool s = false;
-
         // Stat values are fractions where 1 means always. The roll starts at 0.01, so a value of 0
         // never triggers.
         float statusEffectRandom = UnityEngine.Random.Range(0.01f, 100.0f);
-        if (statusEffectRandom <= statValue * 100)
-        {
-            s = true;
-        }
-        return s;
+        return statusEffectRandom <= statValue * 100;
     }
 
     void CheckCannonBallStatusEffect(Weapon weapon)   //CannonBallScriptが持つWeaponScriptを見てStatus異常にするかを取得する
@@ -858,16 +851,16 @@ public class EnemyShip : MonoBehaviour
     {
         // Lost accuracy becomes a spread in radians, capped at 0.5. Example: accuracy 80 gives
         // ±0.2 rad; accuracy 50 or lower gives ±0.5.
-        float probability = (100 - accuracy) * 0.01f;   //下げる値の設定 1
-        if (probability <= 0)            //下げる値が0より低い場合は0を代入する
+        float spread = (100 - accuracy) * 0.01f;   //下げる値の設定 1
+        if (spread <= 0)            //下げる値が0より低い場合は0を代入する
         {
-            probability = 0;
+            spread = 0;
         }
-        if (probability >= 0.5)            //下げる値が0.5より高い場合は0.5を代入する
+        if (spread >= 0.5)            //下げる値が0.5より高い場合は0.5を代入する
         {
-            probability = 0.5f;
+            spread = 0.5f;
         }
-        float randValue = UnityEngine.Random.Range(-probability, probability);
+        float randValue = UnityEngine.Random.Range(-spread, spread);
 
         return randValue;
     }
@@ -875,17 +868,17 @@ public class EnemyShip : MonoBehaviour
     /// 命中精度をもとにランダムな長さを生成する
     float RandomRange(float accuracy)
     {
-        float probability = (100 - accuracy) * 0.01f;   //下げる値の設定 1
-        if (probability <= 0)            //下げる値が0より低い場合は0を代入する
+        float spread = (100 - accuracy) * 0.01f;   //下げる値の設定 1
+        if (spread <= 0)            //下げる値が0より低い場合は0を代入する
         {
-            probability = 0;
+            spread = 0;
         }
-        if (probability >= 0.5)            //下げる値が0.5より高い場合は0.5を代入する
+        if (spread >= 0.5)            //下げる値が0.5より高い場合は0.5を代入する
         {
-            probability = 0.5f;
+            spread = 0.5f;
         }
         // Range can only get shorter, never longer. Example: accuracy 70 gives a factor in 0.7..1.
-        float randValue = UnityEngine.Random.Range(1 - probability, 1);
+        float randValue = UnityEngine.Random.Range(1 - spread, 1);
 
         return randValue;
     }
@@ -916,7 +909,7 @@ public class EnemyShip : MonoBehaviour
         int fireEffectRandom = UnityEngine.Random.Range(0, 5);
         Vector3 firePosition = new Vector3(transform.position.x, transform.position.y + 0.06f, (transform.position.y - 0.06f) * 0.01f);
         //次に煙を生成する
-        GameObject fireEffect = Instantiate(gameManager.fireEffectPrefabs[fireEffectRandom], firePosition, Quaternion.identity);
+        Instantiate(gameManager.fireEffectPrefabs[fireEffectRandom], firePosition, Quaternion.identity);
         gameManager.LaunchL();
 
     }
@@ -926,7 +919,7 @@ public class EnemyShip : MonoBehaviour
         int fireEffectRandom = UnityEngine.Random.Range(0, 5);
         Vector3 firePosition = new Vector3(transform.position.x, transform.position.y + 0.06f, (transform.position.y - 0.06f) * 0.01f);
         //次に煙を生成する
-        GameObject fireEffect = Instantiate(gameManager.swivelFireEffects[fireEffectRandom], firePosition, Quaternion.identity);
+        Instantiate(gameManager.swivelFireEffects[fireEffectRandom], firePosition, Quaternion.identity);
     }
 
     void FireEffectL(float posX)  //煙を生成する
@@ -934,7 +927,7 @@ public class EnemyShip : MonoBehaviour
         int fireEffectRandom = UnityEngine.Random.Range(0, 5);
         Vector3 firePosition = new Vector3(transform.position.x + posX, transform.position.y + 0.06f, (transform.position.y - 0.06f) * 0.01f);
         //次に煙を生成する
-        GameObject fireEffect = Instantiate(gameManager.fireEffectPrefabs[fireEffectRandom], firePosition, Quaternion.identity);
+        Instantiate(gameManager.fireEffectPrefabs[fireEffectRandom], firePosition, Quaternion.identity);
         gameManager.LaunchL();
     }
 
@@ -943,7 +936,7 @@ public class EnemyShip : MonoBehaviour
         int fireEffectRandom = UnityEngine.Random.Range(0, 5);
         Vector3 firePosition = new Vector3(transform.position.x + posX, transform.position.y + 0.06f, (transform.position.y - 0.06f) * 0.01f);
         //次に煙を生成する
-        GameObject fireEffect = Instantiate(gameManager.swivelFireEffects[fireEffectRandom], firePosition, Quaternion.identity);
+        Instantiate(gameManager.swivelFireEffects[fireEffectRandom], firePosition, Quaternion.identity);
         gameManager.LaunchM();
     }
 
@@ -1028,8 +1021,8 @@ public class EnemyShip : MonoBehaviour
                 float randX = UnityEngine.Random.Range(-0.12f, 0.12f);
                 float randY = UnityEngine.Random.Range(0.01f, 0.1f);
                 int randomInt = UnityEngine.Random.Range(0, 5);
-                GameObject burn = Instantiate(gameManager.freezeEffects[randomInt], new Vector3(transform.localPosition.x + randX, transform.localPosition.y + randY, transform.localPosition.z - 0.0001f), Quaternion.identity);
-                burn.transform.SetParent(statusEffectsFrame.transform); burn.GetComponent<Burn>().Launch(time);
+                GameObject freeze = Instantiate(gameManager.freezeEffects[randomInt], new Vector3(transform.localPosition.x + randX, transform.localPosition.y + randY, transform.localPosition.z - 0.0001f), Quaternion.identity);
+                freeze.transform.SetParent(statusEffectsFrame.transform); freeze.GetComponent<Burn>().Launch(time);
             }
 
             freezeTimer = 0;
@@ -1054,8 +1047,8 @@ public class EnemyShip : MonoBehaviour
                 float randX = UnityEngine.Random.Range(-0.12f, 0.12f);
                 float randY = UnityEngine.Random.Range(0.01f, 0.1f);
                 int randomInt = UnityEngine.Random.Range(0, 5);
-                GameObject burn = Instantiate(gameManager.blindEffects[randomInt], new Vector3(transform.localPosition.x + randX, transform.localPosition.y + randY, transform.localPosition.z - 0.0001f), Quaternion.identity);
-                burn.transform.SetParent(statusEffectsFrame.transform); burn.GetComponent<Burn>().Launch(time);
+                GameObject blind = Instantiate(gameManager.blindEffects[randomInt], new Vector3(transform.localPosition.x + randX, transform.localPosition.y + randY, transform.localPosition.z - 0.0001f), Quaternion.identity);
+                blind.transform.SetParent(statusEffectsFrame.transform); blind.GetComponent<Burn>().Launch(time);
             }
 
             blindTimer = 0;
@@ -1103,8 +1096,7 @@ public class EnemyShip : MonoBehaviour
 
     float SetNextSearchCap(float time)
     {
-        float t = time * UnityEngine.Random.Range(0.9f, 1.1f);
-        return t;
+        return time * UnityEngine.Random.Range(0.9f, 1.1f);
     }
 
     Vector3 SetDestination(Vector3 ppos)
@@ -1134,8 +1126,7 @@ public class EnemyShip : MonoBehaviour
 
     float SetWanderCap(float time)
     {
-        float t = time * UnityEngine.Random.Range(0.5f, 1.5f);
-        return t;
+        return time * UnityEngine.Random.Range(0.5f, 1.5f);
     }
 
 
@@ -1143,7 +1134,7 @@ public class EnemyShip : MonoBehaviour
     //攻撃関連
     void Shot(float rad, float range, float shotPosX)
     {
-        float finalRange = FinalSpeed(range, equippedWeapon.speed); //移動の速さ用の
+        float flightTime = FinalSpeed(range, equippedWeapon.speed); //移動の速さ用の
         Vector3 impactSurface = ImpactArea(rad, range);     //着弾点を摘出
         GameObject obj = null;
         if (equippedWeapon.weaponType == Weapon.WeaponType.Cannon)
@@ -1166,7 +1157,7 @@ public class EnemyShip : MonoBehaviour
         }
 
         GameObject ball = Instantiate(obj, new Vector3(this.transform.position.x + shotPosX, this.transform.position.y, this.transform.position.z), Quaternion.identity);
-        ball.GetComponent<CannonBall>().Launch(equippedWeapon, impactSurface, finalRange, elite);
+        ball.GetComponent<CannonBall>().Launch(equippedWeapon, impactSurface, flightTime, elite);
     }
 
     void ShotFalconet(float rad, float range, float shotPosX)
@@ -1179,19 +1170,19 @@ public class EnemyShip : MonoBehaviour
         for (int i = 0; i <= 5; i++)
         {
             float finalRanRad = rad;
-            float randRange = UnityEngine.Random.Range(-0.2f, 0.2f);
-            finalRanRad += randRange;
+            float randRad = UnityEngine.Random.Range(-0.2f, 0.2f);
+            finalRanRad += randRad;
 
             float finalRange = range;
             float randfalconetRange = UnityEngine.Random.Range(-0.2f, 0f);
             finalRange += randfalconetRange;
 
-            float cookoff = FinalSpeed(range, equippedWeapon.speed);
+            float flightTime = FinalSpeed(range, equippedWeapon.speed);
             Vector3 falconetImpactSurface = ImpactArea(finalRanRad, finalRange);     //着弾点を摘出
 
 
             GameObject ball = Instantiate(bullet, new Vector3(this.transform.position.x + shotPosX, this.transform.position.y, this.transform.position.z), Quaternion.identity);
-            ball.GetComponent<CannonBall>().Launch(equippedWeapon, falconetImpactSurface, cookoff, elite);
+            ball.GetComponent<CannonBall>().Launch(equippedWeapon, falconetImpactSurface, flightTime, elite);
         }
     }
 
@@ -1207,10 +1198,10 @@ public class EnemyShip : MonoBehaviour
         Vector3 mortarRangePos = new Vector3((Mathf.Cos(rad) * range + shooterPos.x),
             (Mathf.Sin(rad) * range + shooterPos.y), 0);
 
-        float kyori1 = Vector2.Distance(shooterPos, targetPos);
-        float kyori2 = Vector2.Distance(shooterPos, mortarRangePos);
+        float playerDistance = Vector2.Distance(shooterPos, targetPos);
+        float rangeDistance = Vector2.Distance(shooterPos, mortarRangePos);
         // Clamps the landing point to the player if the weapon range would carry past them.
-        if (kyori1 < kyori2)
+        if (playerDistance < rangeDistance)
         {
             mortarRangePos = new Vector3(targetPos.x, targetPos.y, targetPos.y * 0.01f);
         }
@@ -1227,18 +1218,18 @@ public class EnemyShip : MonoBehaviour
         }
         // The scatter is 0.4% per missing accuracy point, capped at 0.2. Example: accuracy 75
         // gives ±0.1 on each axis.
-        float probability = (100 - acc) * 0.004f;   //下げる値の設定 1
-        if (probability <= 0)            //下げる値が0より低い場合は0を代入する
+        float spread = (100 - acc) * 0.004f;   //下げる値の設定 1
+        if (spread <= 0)            //下げる値が0より低い場合は0を代入する
         {
-            probability = 0;
+            spread = 0;
         }
-        if (probability >= 0.2)            //下げる値が0.2より高い場合は0.2を代入する
+        if (spread >= 0.2)            //下げる値が0.2より高い場合は0.2を代入する
         {
-            probability = 0.2f;
+            spread = 0.2f;
         }
 
-        float randX = UnityEngine.Random.Range(-probability, probability);
-        float randY = UnityEngine.Random.Range(-probability, probability);
+        float randX = UnityEngine.Random.Range(-spread, spread);
+        float randY = UnityEngine.Random.Range(-spread, spread);
         mortarRangePos = new Vector3(mortarRangePos.x + randX, mortarRangePos.y + randY, 0);
 
         //さし接近距離のランダム性を決める
@@ -1253,7 +1244,7 @@ public class EnemyShip : MonoBehaviour
         }
         // Equals 2 + (100 - speed) * 0.02, so slower weapons land later. Speed is clamped to
         // 50..150, which gives 3 s down to 1 s; speed 100 gives 2 s.
-        float cookoff = 2f - ((100 - speed) * (-0.02f));
+        float flightTime = 2f - ((100 - speed) * (-0.02f));
 
         FireEffectL(shotPosX);
 
@@ -1265,21 +1256,20 @@ public class EnemyShip : MonoBehaviour
             float randPosX = UnityEngine.Random.Range(-0.1f,0.1f);
             float randPosY = UnityEngine.Random.Range(-0.03f, 0.03f);
             Vector3 vec = new Vector3(mortarRangePos.x + randPosX,mortarRangePos.y+randPosY,0);
-            // The three shells land 0.1 s apart, but the damage area is timed to the first cookoff
+            // The three shells land 0.1 s apart, but the damage area is timed to the first flight time
             // only.
             float waitTime = i * 0.1f; 
-            ball.GetComponent<MortarBall>().Launch(vec, cookoff + waitTime);
+            ball.GetComponent<MortarBall>().Launch(vec, flightTime + waitTime);
         }
 
         // The damage comes from this single MortarArea; the MortarBall objects get no weapon here.
-        var ex1 = Instantiate(gameManager.enemyBallPrefab[3]);
-        ex1.GetComponent<MortarArea>().Launch(equippedWeapon, mortarRangePos, cookoff, elite);
+        var mortarArea = Instantiate(gameManager.enemyBallPrefab[3]);
+        mortarArea.GetComponent<MortarArea>().Launch(equippedWeapon, mortarRangePos, flightTime, elite);
     }
 
     private float ShotPosRandom()        //swivelCannonの射出位置にランダムな値を入れる事で本物感を出す
     {
-        float randPos = UnityEngine.Random.Range(-0.15f, 0.15f);
-        return randPos;
+        return UnityEngine.Random.Range(-0.15f, 0.15f);
     }
 
 }
