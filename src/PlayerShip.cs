@@ -357,7 +357,7 @@ public class PlayerShip : MonoBehaviour {
             // regenHP is HP per second, set in SetTotalHP to 1–3% of maxHP. For example, maxHP 500
             // with no regen stat gives 5/s, and Sea Shanty (rate 3.8) raises it to 19/s. Overflow
             // is clamped just below.
-            curHP += Time.deltaTime * regenHP * 1 * seaShantyRate;
+            curHP += Time.deltaTime * regenHP * seaShantyRate;
 
             if (curHP >= maxHP)
             {
@@ -925,8 +925,8 @@ public class PlayerShip : MonoBehaviour {
             instance.GetComponent<MortarBall>().Launch(tempImpact, speed + tempSpeed2);
         }
 
-        GameObject instance2 = Instantiate(gameManager.mortarAreaPrefab);//one area
-        instance2.GetComponent<MortarArea>().Launch(weapon, impact, speed);
+        GameObject mortarArea = Instantiate(gameManager.mortarAreaPrefab);//one area
+        mortarArea.GetComponent<MortarArea>().Launch(weapon, impact, speed);
 
     }
 
@@ -939,48 +939,48 @@ public class PlayerShip : MonoBehaviour {
     /// </summary>
     public void Damaged(Weapon w, float damagePosX, bool elite, int damageType) {//0 cannon 1 swivel 2faconet
 
-        double hp = w.damage;
+        double damage = w.damage;
 
         // The order is flat DEF, then the Defense skill multiplier (0.5 halves), then the elite
         // cut, then ±5% noise, then the floor at 0, then block. For example, 100 dmg with DEF 20
         // gives 80, Defense makes it 40, vsEliteDEF 0.25 makes it 30, and the noise puts it around
         // 28.5–31.5.
-        hp -= shipDEF;
+        damage -= shipDEF;
 
         if (defBoost)
         {
-            hp *= defBoostValue;
+            damage *= defBoostValue;
         }
 
         if (elite)
         {
-            hp -= hp * gameManager.vsEliteDEF;
+            damage -= damage * gameManager.vsEliteDEF;
         }
 
 
         float randRange = Random.Range(0.95f, 1.05f);
-        hp *= randRange;
+        damage *= randRange;
 
-        if (hp <= 0)
+        if (damage <= 0)
         {
-            hp = 0;
+            damage = 0;
         }
 
         // Block runs last, so a blocked hit shows as 0 damage but still plays the effects, shake
         // and sound.
         if (gameManager.StatEffectLot(blockChance))
         {
-            hp = 0;
+            damage = 0;
         }
 
-        curHP -= hp;
+        curHP -= damage;
 
 
         // Only the displayed number is floored. curHP has already taken the unrounded value.
-        hp = System.Math.Floor(hp);
+        damage = System.Math.Floor(damage);
         GameObject damageText = Instantiate(gameManager.damageTextPrefab);
         damageText.transform.SetParent(canvasObj.transform);
-        damageText.GetComponent<DamageText>().Launch(gameManager.FormatNumberDouble(hp), DamageText.DamageType.Player);
+        damageText.GetComponent<DamageText>().Launch(gameManager.FormatNumberDouble(damage), DamageText.DamageType.Player);
 
         //DamageEffect
         int damageEffectId = Random.Range(0, 5);
@@ -1521,8 +1521,7 @@ public class PlayerShip : MonoBehaviour {
 
         // This equals shotRange × (2 − speed / 100), with speed capped at 170 and no lower cap.
         // For range 2: speed 100 gives 2, 150 gives 1, 170 gives 0.6.
-        float de = shotRange + (shotRange * ((100 - speed) / 100));
-        return de;
+        return shotRange + (shotRange * ((100 - speed) / 100));
     }
     #endregion
 
@@ -1692,15 +1691,15 @@ public class PlayerShip : MonoBehaviour {
     }
     void SetBomb()
     {
-        double positiveValue = gameManager.captainHP * 0.20f;
+        double baseValue = gameManager.captainHP * 0.20f;
         // Each bomb deals 20% of captain HP, +10% of that per level, + power × that. With
         // captainHP 1000, level 2 and power 0.5, that is 200 + 40 + 100 = 340.
-        double hp = positiveValue + (positiveValue * 0.1f * gameManager.skillList[6].lv) + positiveValue * gameManager.boostedSkillPower;
+        double damage = baseValue + (baseValue * 0.1f * gameManager.skillList[6].lv) + baseValue * gameManager.boostedSkillPower;
         float posX = Random.Range(-0.15f, 0.15f);
         float posY = Random.Range(0.05f, 0.15f);
         Vector3 position = new Vector3(this.transform.position.x + posX, this.transform.position.y - posY, (this.transform.position.y - posY) * 0.01f);
         GameObject instance = Instantiate(gameManager.bombPrefab, position, Quaternion.identity);
-        instance.GetComponent<Bomb>().Launch(hp, 20f);
+        instance.GetComponent<Bomb>().Launch(damage, 20f);
     }
 
     void FullSail()
@@ -1712,8 +1711,8 @@ public class PlayerShip : MonoBehaviour {
         this.gameObject.tag = "PlayerRamAttack";
         boxCollider2D.enabled = true;
 
-        double positiveValue = gameManager.captainHP * 0.1f;
-        ramDamage = positiveValue + (positiveValue * gameManager.boostedSkillPower);
+        double baseValue = gameManager.captainHP * 0.1f;
+        ramDamage = baseValue + (baseValue * gameManager.boostedSkillPower);
 
 
         // The impulse follows the last input direction, so with no input the ram gives no dash.
@@ -1766,8 +1765,8 @@ public class PlayerShip : MonoBehaviour {
 
         // Heals 30% of maxHP, +10% of that per level, plus power. Any excess over maxHP is clamped
         // on the next Update.
-        double positiveValue = maxHP * 0.3;
-        double hp = positiveValue + (positiveValue * 0.1f * gameManager.skillList[9].lv) + positiveValue * gameManager.boostedSkillPower;
+        double baseValue = maxHP * 0.3;
+        double hp = baseValue + (baseValue * 0.1f * gameManager.skillList[9].lv) + baseValue * gameManager.boostedSkillPower;
         curHP += hp;
     }
 
@@ -1800,14 +1799,14 @@ public class PlayerShip : MonoBehaviour {
 
 
 
-        double positiveValue = gameManager.captainHP * 0.1f;
-        double hp = positiveValue + (positiveValue * 0.1f * gameManager.skillList[13].lv) + positiveValue * gameManager.boostedSkillPower;
+        double baseValue = gameManager.captainHP * 0.1f;
+        double damage = baseValue + (baseValue * 0.1f * gameManager.skillList[13].lv) + baseValue * gameManager.boostedSkillPower;
 
         float duration = skillDurationCap[13];
 
         // Z of 51 puts the whirlpool well behind the ships under the y * 0.01 sorting.
         GameObject instance = Instantiate(whirlpoosPrefab, new Vector3(this.transform.position.x, this.transform.position.y, 51f), Quaternion.identity);
-        instance.GetComponent<Whirlpool>().Launch(hp, duration);
+        instance.GetComponent<Whirlpool>().Launch(damage, duration);
     }
 
     void CriticalBoost()
@@ -1820,11 +1819,11 @@ public class PlayerShip : MonoBehaviour {
     void StElmosFire() {
         warCryEffect.SetActive(true);
 
-        double positiveValue = gameManager.captainHP * 0.05f;
-        double hp = positiveValue + (positiveValue * 0.1f * gameManager.skillList[15].lv) + positiveValue * gameManager.boostedSkillPower;
+        double baseValue = gameManager.captainHP * 0.05f;
+        double damage = baseValue + (baseValue * 0.1f * gameManager.skillList[15].lv) + baseValue * gameManager.boostedSkillPower;
 
 
-        gameManager.StElmosFire(hp);
+        gameManager.StElmosFire(damage);
     }
 
     void InfiniteAmmo()
@@ -1837,13 +1836,13 @@ public class PlayerShip : MonoBehaviour {
     void GhostShip(){
         float tempDuration = skillDurationCap[17];
 
-        double positiveValue = gameManager.captainHP * 0.10f;
+        double baseValue = gameManager.captainHP * 0.10f;
         // The base term comes with the ghost's own weapon (FollowerShip.Activate), so only the
         // level and power terms of the other skills are added here.
-        double hp = (positiveValue * 0.1f * gameManager.skillList[17].lv) + positiveValue * gameManager.boostedSkillPower;
+        double power = (baseValue * 0.1f * gameManager.skillList[17].lv) + baseValue * gameManager.boostedSkillPower;
 
         GameObject instance = Instantiate(ghostShipPrefab, new Vector3(this.transform.position.x, this.transform.position.y - 0.25f, (this.transform.position.y - 0.25f) * 0.01f), Quaternion.identity);
-        instance.GetComponent<GhostShip>().Launch(tempDuration, hp);
+        instance.GetComponent<GhostShip>().Launch(tempDuration, power);
 
     }
 
@@ -2072,7 +2071,6 @@ public class PlayerShip : MonoBehaviour {
     }
     float ShotPosRandom()
     {
-        float tempFloat = Random.Range(-0.15f, 0.15f);
-        return tempFloat;
+        return Random.Range(-0.15f, 0.15f);
     }
 }
