@@ -325,29 +325,27 @@ public class FollowerShip : MonoBehaviour {
 	private float RandomRad (float accuracy) {
 		// Spread is capped at ±0.5 rad; accuracy 80 gives ±0.2 rad, and accuracy 100 or more gives
 		// none.
-		float _num = (100f-accuracy) * 0.01f;
-		if(_num <= 0f){
-			_num = 0f;
+		float _spread = (100f-accuracy) * 0.01f;
+		if(_spread <= 0f){
+			_spread = 0f;
 		}
-		if(_num >= 0.5f){
-			_num = 0.5f;
+		if(_spread >= 0.5f){
+			_spread = 0.5f;
 		}
-		float _r = Random.Range(-_num,_num);
-		return _r;
+		return Random.Range(-_spread,_spread);
 	}
 
 	private float RandomRange (float accuracy) {
-		float _num = (100f-accuracy) * 0.01f;
-		if(_num <= 0f){
-			_num = 0f;
+		float _spread = (100f-accuracy) * 0.01f;
+		if(_spread <= 0f){
+			_spread = 0f;
 		}
-		if(_num >= 0.5f){
-			_num = 0.5f;
+		if(_spread >= 0.5f){
+			_spread = 0.5f;
 		}
 		// The multiplier only shortens the shot: accuracy 80 gives a range of 80%–100% of the
 		// weapon range.
-		float _r = Random.Range(1f-_num,1f);
-		return _r;
+		return Random.Range(1f-_spread,1f);
 	}
 
 	private float FinalSpeed(float shotRange, float speed){
@@ -356,15 +354,13 @@ public class FollowerShip : MonoBehaviour {
 		}
 		// Slower weapons get a larger value: range 0.8 at speed 80 gives 0.8+0.8*0.2=0.96. The cap
 		// of 170 keeps the factor at or above 0.3.
-		float _num = shotRange + shotRange * ((100f-speed) / 100f);
-		return _num;
+		return shotRange + shotRange * ((100f-speed) / 100f);
 	}
 
 	private Vector3 ImpactArea (float rad, float range) {
 		// Horizontal reach is stretched 1.5 times against vertical, so shots travel farther
 		// sideways.
-		Vector3 _vec3 = new Vector3(Mathf.Cos(rad) * range*1.5f + transform.position.x,Mathf.Sin(rad) * range+transform.position.y,0f);
-		return _vec3;
+		return new Vector3(Mathf.Cos(rad) * range*1.5f + transform.position.x,Mathf.Sin(rad) * range+transform.position.y,0f);
 	}
 
 	private void FireEffectL (float posX) {
@@ -404,7 +400,6 @@ public class FollowerShip : MonoBehaviour {
 	}
 
 	private float ShotPosRandom () {
-		float _r = Random.Range(-0.15f,0.15f);
-		return _r;
+		return Random.Range(-0.15f,0.15f);
 	}
 }
