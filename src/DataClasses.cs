@@ -88,9 +88,9 @@ public class Crew
 	public int id;					//Unique ID
 
 	/// <summary>
-	/// A value above 0 shows the red "new" marker.
+	/// 0 shows the red "new" marker; opening the item sets 1.
 	/// </summary>
-	public int newMark;				//Add red if it's > 0
+	public int newMark;				//0 shows the new mark
 
 	//Sets the starting state when acquiring the crew member
 	public Crew (int clv , double chp , int cgraID , int cgender , int crarity , int s1ID , float s1Va , int s2ID , float s2Va , int s3ID , float s3Va , int s4ID , float s4Va , int s5ID , float s5Va , Sprite csprite , double cprice)

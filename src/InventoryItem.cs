@@ -7,7 +7,7 @@ public class InventoryItem : MonoBehaviour
 
 	UIManager uiManager;
 
-	int newint;
+	int savedNewMark;
 	Image lockImage;
 
 	void Start()
@@ -29,7 +29,7 @@ public class InventoryItem : MonoBehaviour
 		transform.GetChild(0).GetChild(1).GetComponent<Text>().text = "LV " + lv;
 
 		// Kept so ShowDetail knows whether the new mark still needs clearing.
-		newint = newMark;
+		savedNewMark = newMark;
 		if (newMark == 0 && equipped == 0)
 		{
 			transform.GetChild(0).GetChild(2).GetComponent<Image>().enabled = true;
@@ -59,7 +59,7 @@ public class InventoryItem : MonoBehaviour
 			uiManager.DisplaySpecificItemPanel(itemID, lockImage);
 			// Clears the saved flag and the visible mark together, so the item stops showing as
 			// new.
-			if(newint == 0)
+			if(savedNewMark == 0)
 			{
 				uiManager.DisableNewMark(itemID);
 				transform.GetChild(0).GetChild(2).GetComponent<Image>().enabled = false;
@@ -81,7 +81,7 @@ public class InventoryItem : MonoBehaviour
 		if(uiManager.currentShowing == UIManager.CurrentShowing.Inventory)
 		{
 			uiManager.DisplaySpecificCrewPanel(itemID, lockImage);
-			if(newint == 0)
+			if(savedNewMark == 0)
 			{
 				uiManager.DisableCrewNewMark(itemID);
 				transform.GetChild(0).GetChild(2).GetComponent<Image>().enabled = false;

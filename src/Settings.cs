@@ -200,10 +200,9 @@ public class Settings : MonoBehaviour
 
 	public void TwitterButton ()
 	{
-		int settings = PlayerPrefs.GetInt ("TWITTERGEM");
 		// The reward is paid once: the flag is stored before the gem grant, and the link opens
 		// either way.
-		if (settings == 0) {
+		if (PlayerPrefs.GetInt ("TWITTERGEM") == 0) {
 			gemIcon [0].SetActive (false);
 			PlayerPrefs.SetInt ("TWITTERGEM", 1);
 			gameManager.GetGem (3);
@@ -214,9 +213,8 @@ public class Settings : MonoBehaviour
 
 	public void FacebookButton ()
 	{
-		int settings = PlayerPrefs.GetInt ("FACEBOOKGEM");
 		// Same once-only gem reward as the Twitter link, kept under a separate key.
-		if (settings == 0) {
+		if (PlayerPrefs.GetInt ("FACEBOOKGEM") == 0) {
 			gemIcon [1].SetActive (false);
 			PlayerPrefs.SetInt ("FACEBOOKGEM", 1);
 			gameManager.GetGem (3);

@@ -464,8 +464,7 @@ public class UIManager : MonoBehaviour {
 				reString[i] = "+" + valueFloat.ToString("0.0") + "% " + ScriptLocalization.Get(wsString);
 			}
 		}
-		string reS = reString[0] + "\n" + reString[1] + "\n" + reString[2] + "\n" + reString[3] + "\n" + reString[4];
-		return reS;
+		return reString[0] + "\n" + reString[1] + "\n" + reString[2] + "\n" + reString[3] + "\n" + reString[4];
 	}
 
 	public void CloseSpecificItemPanel(){
@@ -714,8 +713,7 @@ public class UIManager : MonoBehaviour {
 				reString[i] = "+" + valueFloat.ToString("0.0") + "% " + ScriptLocalization.Get(wsString);
 			}
 		}
-		string reS = reString[0] + "\n" + reString[1] + "\n" + reString[2] + "\n" + reString[3] + "\n" + reString[4];
-		return reS;
+		return reString[0] + "\n" + reString[1] + "\n" + reString[2] + "\n" + reString[3] + "\n" + reString[4];
 	}
 
 	public void CloseSpecificCrewPanel(){
