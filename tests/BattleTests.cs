@@ -237,6 +237,8 @@ public class BattleTests : Game
 		Assert.Equal (FollowerShip.State.Dead, follower.currentState);
 		Assert.True (WaitUntil (() => follower.currentState == FollowerShip.State.Attack, 21));
 		Assert.Equal (Field<double> (follower, "maxHP"), Field<double> (follower, "curHP"));
+		// The start crew's random skill power and duration bonuses are left out.
+		GM.boostedSkillPower = GM.boostedSkillDuration = 0f;
 		GM.skillList [17].lv = 2;
 		Player.StartSkill (17);
 		Run ("wait 0.1");
@@ -247,7 +249,8 @@ public class BattleTests : Game
 		Run ("wait 20.5");
 		Assert.Equal (0, Count ("GhostShip"));
 		// The player and the last enemy sink together: after the respawn, the sunk follower stays
-		// down until healed, then follows the player.
+		// down until healed, then follows the player. Enemy fire may have sunk it meanwhile.
+		Assert.True (WaitUntil (() => follower.currentState != FollowerShip.State.Dead, 21));
 		follower.Damaged (blow, 0f, false, 0);
 		Player.curHP = 1;
 		Player.Damaged (blow, 0f, false, 0);
