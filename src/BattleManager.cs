@@ -1159,44 +1159,42 @@ public class BattleManager : MonoBehaviour                                      
         // landing on the same spot.
         float x = Random.Range(1f, 3f);
         float y = Random.Range(-1.5f, 1.5f);
-        Vector3 initPosition = new Vector3(x, y, 0);
-        return initPosition;
+        return new Vector3(x, y, 0);
     }
 
     private int EnemyColor()
     {
         // Random.Range with int arguments excludes the upper bound, so this returns 0, 1 or 2 and
         // never 3. Colour 3 can come only from the literal arguments passed at fixed spawns.
-        int rand = Random.Range(0, 3);
-        return rand;
+        return Random.Range(0, 3);
     }
 
     //생존모드: 100웨이브 단위로 반복되며, 반복될 때마다 적 레벨이 100씩 올라간다
     private void SurvivalMode()
     {
         // Survival waves repeat in blocks of 100, and each block adds 100 to every enemy level.
-        // value is the block number, so waves 1 to 99 give 0, and waves 100 to 199 give 1. The
+        // block is the block number, so waves 1 to 99 give 0, and waves 100 to 199 give 1. The
         // float division and truncation give the same result as integer division for the positive
         // wave numbers used here.
         float wave = curWave / 100.0f;
-        int value = (int)wave;
+        int block = (int)wave;
 
         // This is the level offset added to each spawn. Wave 1 gives 75, so the first spawn level
         // is 1 + 75 = 76. Wave 101 gives 175, so the same wave-1 set spawns at level 176.
-        int minusValue = 75 + value * 100;
+        int minusValue = 75 + block * 100;
 
-        // testSurvivalWave maps curWave onto the 1 to 100 range of the hand-written wave table
+        // tableWave maps curWave onto the 1 to 100 range of the hand-written wave table
         // below. For example, 101 maps to 1, 150 to 50 and 200 to 100. Waves 1 to 100 are used as
         // they are.
-        int testSurvivalWave = curWave;
-        if (testSurvivalWave >= 101)
+        int tableWave = curWave;
+        if (tableWave >= 101)
         {
-            testSurvivalWave %= 100;
+            tableWave %= 100;
             // A multiple of 100 leaves a remainder of 0, which matches no branch. It is mapped to
             // 100 so that wave 200, 300 and so on reuse the wave-100 set.
-            if (testSurvivalWave <= 0)
+            if (tableWave <= 0)
             {
-                testSurvivalWave = 100;
+                tableWave = 100;
             }
         }
 
@@ -1205,31 +1203,31 @@ public class BattleManager : MonoBehaviour                                      
         // uses the same set as stage (n - 1) / 5 + 1, wave (n - 1) % 5 + 1, up to wave 75. After
         // that the sets are specific to survival. Any wave outside 1 to 100 after mapping spawns
         // nothing, apart from a possible treasure ship.
-        if (testSurvivalWave == 1)
+        if (tableWave == 1)
         {
             gameManager.SpawnEnemy(enemyDataBase[1],1 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[1],1 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[1],1 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 2)
+        else if (tableWave == 2)
         {
             gameManager.SpawnEnemy(enemyDataBase[1],2 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[2],2 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[2],2 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 3)
+        else if (tableWave == 3)
         {
             gameManager.SpawnEnemy(enemyDataBase[2],3 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[2],3 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[3],3 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 4)
+        else if (tableWave == 4)
         {
             gameManager.SpawnEnemy(enemyDataBase[3],4 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[3],4 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[3],4 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 5)
+        else if (tableWave == 5)
         {
             gameManager.SpawnEnemy(enemyDataBase[3], 4 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[3], 4 + minusValue, EnemyColor(), EnemyPosition());
@@ -1239,7 +1237,7 @@ public class BattleManager : MonoBehaviour                                      
             // 1 or 2, so random spawns never get colour 3.
             gameManager.SpawnEnemy(enemyDataBase[5], 5 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave == 6)
+        else if (tableWave == 6)
         {
             gameManager.SpawnEnemy(enemyDataBase[4],6 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[4],6 + minusValue, EnemyColor(), EnemyPosition());
@@ -1247,13 +1245,13 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[6],6 + minusValue, EnemyColor(), EnemyPosition());
         }
 
-        else if (testSurvivalWave == 7)
+        else if (tableWave == 7)
         {
             gameManager.SpawnEnemy(enemyDataBase[6],7 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[6],7 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[7],8 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 8)
+        else if (tableWave == 8)
         {
             gameManager.SpawnEnemy(enemyDataBase[4],6 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[4],6 + minusValue, EnemyColor(), EnemyPosition());
@@ -1261,13 +1259,13 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[7],8 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[7],8 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 9)
+        else if (tableWave == 9)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],9 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],10 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],10 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 10)
+        else if (tableWave == 10)
         {
             gameManager.SpawnEnemy(enemyDataBase[1],6 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[1],6 + minusValue, EnemyColor(), EnemyPosition());
@@ -1278,21 +1276,21 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[1],7 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],10 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave == 11)
+        else if (tableWave == 11)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],12 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],12 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],11 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],11 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 12)
+        else if (tableWave == 12)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],12 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],12 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],12 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[10],12 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 13)
+        else if (tableWave == 13)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],12 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],13 + minusValue, EnemyColor(), EnemyPosition());
@@ -1300,31 +1298,31 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[10],13 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[10],13 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 14)
+        else if (tableWave  == 14)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],14 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],14 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],15 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 15)
+        else if (tableWave  == 15)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],12 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],12 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[32],16 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 16)
+        else if (tableWave  == 16)
         {
             gameManager.SpawnEnemy(enemyDataBase[11],16 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],16 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[12],16 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 17)
+        else if (tableWave  == 17)
         {
             gameManager.SpawnEnemy(enemyDataBase[12],17 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[12],17 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[12],17 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 18)
+        else if (tableWave  == 18)
         {
             gameManager.SpawnEnemy(enemyDataBase[11],17 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],17 + minusValue, EnemyColor(), EnemyPosition());
@@ -1332,24 +1330,24 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[12],18 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[13],18 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 19)
+        else if (tableWave  == 19)
         {
             gameManager.SpawnEnemy(enemyDataBase[11],19 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[13],19 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[14],19 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 20)
+        else if (tableWave  == 20)
         {
             gameManager.SpawnEnemy(enemyDataBase[15],20 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[15],20 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 21)
+        else if (tableWave  == 21)
         {
             gameManager.SpawnEnemy(enemyDataBase[12],21 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[14],21 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[16],21 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 22)
+        else if (tableWave  == 22)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],20 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],21 + minusValue, EnemyColor(), EnemyPosition());
@@ -1357,7 +1355,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[16],22 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[16],22 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 23)
+        else if (tableWave  == 23)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],21 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],22 + minusValue, EnemyColor(), EnemyPosition());
@@ -1365,7 +1363,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[15],23 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[17],23 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 24)
+        else if (tableWave  == 24)
         {
             gameManager.SpawnEnemy(enemyDataBase[8],21 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[10],22 + minusValue, EnemyColor(), EnemyPosition());
@@ -1374,7 +1372,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[17],24 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[18],24 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 25)
+        else if (tableWave  == 25)
         {
             gameManager.SpawnEnemy(enemyDataBase[6],24 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[7],24 + minusValue, EnemyColor(), EnemyPosition());
@@ -1383,31 +1381,31 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[14],25 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[31],26 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 26)
+        else if (tableWave  == 26)
         {
             gameManager.SpawnEnemy(enemyDataBase[19],26 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[19],26 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[19],26 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 27)
+        else if (tableWave  == 27)
         {
             gameManager.SpawnEnemy(enemyDataBase[19],27 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[20],27 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[20],27 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 28)
+        else if (tableWave  == 28)
         {
             gameManager.SpawnEnemy(enemyDataBase[20],28 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[20],28 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],28 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 29)
+        else if (tableWave  == 29)
         {
             gameManager.SpawnEnemy(enemyDataBase[21],29 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],29 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],29 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 30)
+        else if (tableWave  == 30)
         {
             gameManager.SpawnEnemy(enemyDataBase[21],29 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],29 + minusValue, EnemyColor(), EnemyPosition());
@@ -1415,20 +1413,20 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[22],30 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[23],30 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 31)
+        else if (tableWave  == 31)
         {
             gameManager.SpawnEnemy(enemyDataBase[21],31 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[22],31 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[23],31 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],31 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 32)
+        else if (tableWave  == 32)
         {
             gameManager.SpawnEnemy(enemyDataBase[18],32 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],32 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],33 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 33)
+        else if (tableWave  == 33)
         {
             gameManager.SpawnEnemy(enemyDataBase[17],31 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[17],31 + minusValue, EnemyColor(), EnemyPosition());
@@ -1436,13 +1434,13 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[24],33 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],33 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 34)
+        else if (tableWave  == 34)
         {
             gameManager.SpawnEnemy(enemyDataBase[23],34 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],35 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[25],35 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 35)
+        else if (tableWave  == 35)
         {
             gameManager.SpawnEnemy(enemyDataBase[13],31 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[15],31 + minusValue, EnemyColor(), EnemyPosition());
@@ -1454,21 +1452,21 @@ public class BattleManager : MonoBehaviour                                      
 
             gameManager.SpawnEnemy(enemyDataBase[28],35 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 36)
+        else if (tableWave  == 36)
         {
             gameManager.SpawnEnemy(enemyDataBase[15],37 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[15],37 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],36 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],36 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 37)
+        else if (tableWave  == 37)
         {
             gameManager.SpawnEnemy(enemyDataBase[21],37 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],37 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],37 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[27],37 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 38)
+        else if (tableWave  == 38)
         {
             gameManager.SpawnEnemy(enemyDataBase[22],37 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[23],38 + minusValue, EnemyColor(), EnemyPosition());
@@ -1476,33 +1474,33 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[27],38 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[27],38 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 39)
+        else if (tableWave  == 39)
         {
             gameManager.SpawnEnemy(enemyDataBase[17],39 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[20],39 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[28],40 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 40)
+        else if (tableWave  == 40)
         {
             gameManager.SpawnEnemy(enemyDataBase[18],37 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],37 + minusValue, 3, EnemyPosition());
 
             gameManager.SpawnEnemy(enemyDataBase[33],41 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 41)
+        else if (tableWave  == 41)
         {
             gameManager.SpawnEnemy(enemyDataBase[20],41 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[22],41 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],41 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 42)
+        else if (tableWave  == 42)
         {
             gameManager.SpawnEnemy(enemyDataBase[21],42 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],42 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],42 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 43)
+        else if (tableWave  == 43)
         {
             gameManager.SpawnEnemy(enemyDataBase[22],42 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[22],42 + minusValue, EnemyColor(), EnemyPosition());
@@ -1510,25 +1508,25 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[24],43 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],43 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 44)
+        else if (tableWave  == 44)
         {
             gameManager.SpawnEnemy(enemyDataBase[24],44 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[25],44 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[26],44 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 45)
+        else if (tableWave  == 45)
         {
             gameManager.SpawnEnemy(enemyDataBase[29],45 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[29],45 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 46)
+        else if (tableWave  == 46)
         {
             gameManager.SpawnEnemy(enemyDataBase[21],46 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[22],46 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[23],46 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 47)
+        else if (tableWave  == 47)
         {
             gameManager.SpawnEnemy(enemyDataBase[20],45 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],46 + minusValue, EnemyColor(), EnemyPosition());
@@ -1536,7 +1534,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[24],47 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],47 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 48)
+        else if (tableWave  == 48)
         {
             gameManager.SpawnEnemy(enemyDataBase[17],46 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[19],47 + minusValue, EnemyColor(), EnemyPosition());
@@ -1544,7 +1542,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[23],48 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[25],48 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 49)
+        else if (tableWave  == 49)
         {
             gameManager.SpawnEnemy(enemyDataBase[18],46 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[20],47 + minusValue, EnemyColor(), EnemyPosition());
@@ -1553,7 +1551,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[27],49 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[28],49 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 50)
+        else if (tableWave  == 50)
         {
             gameManager.SpawnEnemy(enemyDataBase[16],49 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[18],49 + minusValue, EnemyColor(), EnemyPosition());
@@ -1562,7 +1560,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[28],50 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[34],51 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 51)
+        else if (tableWave  == 51)
         {
             gameManager.SpawnEnemy(enemyDataBase[1],46 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[1],46 + minusValue, EnemyColor(), EnemyPosition());
@@ -1571,7 +1569,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[19],51 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[19],51 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 52)
+        else if (tableWave  == 52)
         {
             gameManager.SpawnEnemy(enemyDataBase[1],47 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[2],47 + minusValue, EnemyColor(), EnemyPosition());
@@ -1580,7 +1578,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[20],52 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[20],52 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 53)
+        else if (tableWave  == 53)
         {
             gameManager.SpawnEnemy(enemyDataBase[2],48 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[2],48 + minusValue, EnemyColor(), EnemyPosition());
@@ -1589,7 +1587,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[20],53 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],53 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 54)
+        else if (tableWave  == 54)
         {
             gameManager.SpawnEnemy(enemyDataBase[3],49 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[3],49 + minusValue, EnemyColor(), EnemyPosition());
@@ -1598,7 +1596,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[21],54 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[21],54 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 55)
+        else if (tableWave  == 55)
         {
             gameManager.SpawnEnemy(enemyDataBase[3],49 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[3],49 + minusValue, EnemyColor(), EnemyPosition());
@@ -1611,7 +1609,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[22],55 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[23],55 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 56)
+        else if (tableWave  == 56)
         {
             gameManager.SpawnEnemy(enemyDataBase[4],51 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[4],51 + minusValue, EnemyColor(), EnemyPosition());
@@ -1622,7 +1620,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[23],56 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],56 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 57)
+        else if (tableWave  == 57)
         {
             gameManager.SpawnEnemy(enemyDataBase[6],52 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[6],52 + minusValue, EnemyColor(), EnemyPosition());
@@ -1631,7 +1629,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[21],57 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],58 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 58)
+        else if (tableWave  == 58)
         {
             gameManager.SpawnEnemy(enemyDataBase[4],51 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[4],51 + minusValue, EnemyColor(), EnemyPosition());
@@ -1644,7 +1642,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[24],58 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],58 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 59)
+        else if (tableWave  == 59)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],54 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],55 + minusValue, EnemyColor(), EnemyPosition());
@@ -1653,7 +1651,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[24],60 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[25],60 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 60)
+        else if (tableWave  == 60)
         {
             gameManager.SpawnEnemy(enemyDataBase[1],51 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[1],51 + minusValue, EnemyColor(), EnemyPosition());
@@ -1673,7 +1671,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[25],57 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[28],60 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 61)
+        else if (tableWave  == 61)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],57 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],57 + minusValue, EnemyColor(), EnemyPosition());
@@ -1684,7 +1682,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[24],61 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],61 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 62)
+        else if (tableWave  == 62)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],57 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],57 + minusValue, EnemyColor(), EnemyPosition());
@@ -1696,7 +1694,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[27],62 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 63)
+        else if (tableWave  == 63)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],57 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],58 + minusValue, EnemyColor(), EnemyPosition());
@@ -1709,7 +1707,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[27],63 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[27],63 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 64)
+        else if (tableWave  == 64)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],59 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],59 + minusValue, EnemyColor(), EnemyPosition());
@@ -1719,7 +1717,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[28],65 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 65)
+        else if (tableWave  == 65)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],57 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],57 + minusValue, 3, EnemyPosition());
@@ -1730,7 +1728,7 @@ public class BattleManager : MonoBehaviour                                      
 
             gameManager.SpawnEnemy(enemyDataBase[35],66 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 66)
+        else if (tableWave  == 66)
         {
             gameManager.SpawnEnemy(enemyDataBase[11],61 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],61 + minusValue, EnemyColor(), EnemyPosition());
@@ -1739,7 +1737,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[22],66 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],66 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 67)
+        else if (tableWave  == 67)
         {
             gameManager.SpawnEnemy(enemyDataBase[12],62 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[12],62 + minusValue, EnemyColor(), EnemyPosition());
@@ -1750,7 +1748,7 @@ public class BattleManager : MonoBehaviour                                      
 
             
         }
-        else if (testSurvivalWave  == 68)
+        else if (tableWave  == 68)
         {
             gameManager.SpawnEnemy(enemyDataBase[11],62 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],62 + minusValue, EnemyColor(), EnemyPosition());
@@ -1763,7 +1761,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[24],68 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[24],68 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 69)
+        else if (tableWave  == 69)
         {
             gameManager.SpawnEnemy(enemyDataBase[11],64 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[13],64 + minusValue, EnemyColor(), EnemyPosition());
@@ -1773,7 +1771,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[26],69 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 70)
+        else if (tableWave  == 70)
         {
             gameManager.SpawnEnemy(enemyDataBase[15],65 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[15],65 + minusValue, 3, EnemyPosition());
@@ -1782,7 +1780,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[30],70 + minusValue, 3, EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 71)
+        else if (tableWave  == 71)
         {
             gameManager.SpawnEnemy(enemyDataBase[12],66 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[14],66 + minusValue, EnemyColor(), EnemyPosition());
@@ -1791,7 +1789,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[22],71 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[23],71 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 72)
+        else if (tableWave  == 72)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],65 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],66 + minusValue, EnemyColor(), EnemyPosition());
@@ -1806,7 +1804,7 @@ public class BattleManager : MonoBehaviour                                      
 
 
         }
-        else if (testSurvivalWave  == 73)
+        else if (tableWave  == 73)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],66 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],67 + minusValue, EnemyColor(), EnemyPosition());
@@ -1819,7 +1817,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[23],73 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[25],73 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 74)
+        else if (tableWave  == 74)
         {
             gameManager.SpawnEnemy(enemyDataBase[8],66 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[10],67 + minusValue, EnemyColor(), EnemyPosition());
@@ -1834,7 +1832,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[27],74 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[28],74 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 75)
+        else if (tableWave  == 75)
         {
             gameManager.SpawnEnemy(enemyDataBase[6],69 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[7],69 + minusValue, EnemyColor(), EnemyPosition());
@@ -1851,7 +1849,7 @@ public class BattleManager : MonoBehaviour                                      
 
             gameManager.SpawnEnemy(enemyDataBase[36],76 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 76)
+        else if (tableWave  == 76)
         {
             gameManager.SpawnEnemy(enemyDataBase[6],74 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[6],74 + minusValue, EnemyColor(), EnemyPosition());
@@ -1861,7 +1859,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[24],76 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 77)
+        else if (tableWave  == 77)
         {
             gameManager.SpawnEnemy(enemyDataBase[6],75 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[7],75 + minusValue, EnemyColor(), EnemyPosition());
@@ -1871,7 +1869,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[25],77 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 78)
+        else if (tableWave  == 78)
         {
             gameManager.SpawnEnemy(enemyDataBase[7],76 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[7],76 + minusValue, EnemyColor(), EnemyPosition());
@@ -1880,7 +1878,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[25],78 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[26],78 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 79)
+        else if (tableWave  == 79)
         {
             gameManager.SpawnEnemy(enemyDataBase[8],77 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],77 + minusValue, EnemyColor(), EnemyPosition());
@@ -1890,7 +1888,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[26],79 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 80)
+        else if (tableWave  == 80)
         {
             gameManager.SpawnEnemy(enemyDataBase[8],77 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[8],77 + minusValue, EnemyColor(), EnemyPosition());
@@ -1903,7 +1901,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[27],80 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[28],80 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 81)
+        else if (tableWave  == 81)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],79 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],79 + minusValue, EnemyColor(), EnemyPosition());
@@ -1915,7 +1913,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[28],81 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[29],81 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 82)
+        else if (tableWave  == 82)
         {
             gameManager.SpawnEnemy(enemyDataBase[11],80 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[11],80 + minusValue, EnemyColor(), EnemyPosition());
@@ -1925,7 +1923,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[29],83 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 83)
+        else if (tableWave  == 83)
         {
             gameManager.SpawnEnemy(enemyDataBase[9],79 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[9],79 + minusValue, EnemyColor(), EnemyPosition());
@@ -1938,7 +1936,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[29],83 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[29],83 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 84)
+        else if (tableWave  == 84)
         {
             gameManager.SpawnEnemy(enemyDataBase[12],82 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[13],83 + minusValue, EnemyColor(), EnemyPosition());
@@ -1947,7 +1945,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[29],85 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[30],85 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 85)
+        else if (tableWave  == 85)
         {
             gameManager.SpawnEnemy(enemyDataBase[6],79 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[6],79 + minusValue, EnemyColor(), EnemyPosition());
@@ -1964,7 +1962,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[29],82 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[30],85 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 86)
+        else if (tableWave  == 86)
         {
             gameManager.SpawnEnemy(enemyDataBase[14],85 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[14],85 + minusValue, EnemyColor(), EnemyPosition());
@@ -1976,7 +1974,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[29],86 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 87)
+        else if (tableWave  == 87)
         {
             gameManager.SpawnEnemy(enemyDataBase[14],85 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[14],85 + minusValue, EnemyColor(), EnemyPosition());
@@ -1988,7 +1986,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[30],87 + minusValue, EnemyColor(), EnemyPosition());
             
         }
-        else if (testSurvivalWave  == 88)
+        else if (tableWave  == 88)
         {
             gameManager.SpawnEnemy(enemyDataBase[12],85 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[13],86 + minusValue, EnemyColor(), EnemyPosition());
@@ -2001,7 +1999,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[30],88 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[30],88 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 89)
+        else if (tableWave  == 89)
         {
             gameManager.SpawnEnemy(enemyDataBase[12],87 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[13],87 + minusValue, EnemyColor(), EnemyPosition());
@@ -2010,7 +2008,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[25],89 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[30],90 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 90)
+        else if (tableWave  == 90)
         {
             gameManager.SpawnEnemy(enemyDataBase[14],85 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[16],85 + minusValue, 3, EnemyPosition());
@@ -2022,7 +2020,7 @@ public class BattleManager : MonoBehaviour                                      
 
             gameManager.SpawnEnemy(enemyDataBase[35],91 + minusValue, 3, EnemyPosition());
         }
-        else if (testSurvivalWave  == 91)
+        else if (tableWave  == 91)
         {
             gameManager.SpawnEnemy(enemyDataBase[16],89 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[16],89 + minusValue, EnemyColor(), EnemyPosition());
@@ -2031,7 +2029,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[27],91 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[29],91 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 92)
+        else if (tableWave  == 92)
         {
             gameManager.SpawnEnemy(enemyDataBase[17],90 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[17],90 + minusValue, EnemyColor(), EnemyPosition());
@@ -2040,7 +2038,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[26],92 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[26],92 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 93)
+        else if (tableWave  == 93)
         {
             gameManager.SpawnEnemy(enemyDataBase[16],90 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[16],90 + minusValue, EnemyColor(), EnemyPosition());
@@ -2053,7 +2051,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[29],93 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[29],93 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 94)
+        else if (tableWave  == 94)
         {
             gameManager.SpawnEnemy(enemyDataBase[16],92 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[18],92 + minusValue, EnemyColor(), EnemyPosition());
@@ -2063,7 +2061,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[30],94 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 95)
+        else if (tableWave  == 95)
         {
             gameManager.SpawnEnemy(enemyDataBase[20],93 + minusValue, 3, EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[20],93 + minusValue, 3, EnemyPosition());
@@ -2072,7 +2070,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[30],95 + minusValue, 3, EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 96)
+        else if (tableWave  == 96)
         {
             gameManager.SpawnEnemy(enemyDataBase[17],94 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[19],94 + minusValue, EnemyColor(), EnemyPosition());
@@ -2081,7 +2079,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[27],96 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[28],96 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 97)
+        else if (tableWave  == 97)
         {
             gameManager.SpawnEnemy(enemyDataBase[12],93 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[14],94 + minusValue, EnemyColor(), EnemyPosition());
@@ -2095,7 +2093,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[29],97 + minusValue, EnemyColor(), EnemyPosition());
 
         }
-        else if (testSurvivalWave  == 98)
+        else if (tableWave  == 98)
         {
             gameManager.SpawnEnemy(enemyDataBase[15],94 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[16],95 + minusValue, EnemyColor(), EnemyPosition());
@@ -2108,7 +2106,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[28],98 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[30],98 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave  == 99)
+        else if (tableWave  == 99)
         {
             gameManager.SpawnEnemy(enemyDataBase[13],94 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[15],95 + minusValue, EnemyColor(), EnemyPosition());
@@ -2123,7 +2121,7 @@ public class BattleManager : MonoBehaviour                                      
             gameManager.SpawnEnemy(enemyDataBase[30],99 + minusValue, EnemyColor(), EnemyPosition());
             gameManager.SpawnEnemy(enemyDataBase[30],99 + minusValue, EnemyColor(), EnemyPosition());
         }
-        else if (testSurvivalWave == 100)  //100
+        else if (tableWave == 100)  //100
         {
             // Wave 100 already has a block number one higher than waves 1 to 99, because 100 / 100
             // is 1. The "- 100" cancels that extra block. For example, at wave 100 the level is 97
