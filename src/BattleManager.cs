@@ -887,7 +887,7 @@ public class BattleManager : MonoBehaviour                                      
         }
 
         //보물선 출현 조건이 참이고 마지막 웨이브가 아니라면(5 보스)
-        if (gameManager.CheckTreasureShip() && curWave != 5)                
+        if (gameManager.CheckTreasureShip() && curWave != maxWave)                
         {
             // Index 37 is the last entry of enemyDataBase, so this relies on that list keeping its
             // order and length.
@@ -916,7 +916,7 @@ public class BattleManager : MonoBehaviour                                      
 
 
         //만약 웨이브 수가 5 즉 보스 이상의 값이라면
-        if (curWave >= 5)
+        if (curWave >= maxWave)
         {
             gameManager.CheckHighestUnlockedStage(stageValue);          //현재 스테이지를 언락시키는  함수를 호출한다. (stageValue)
         }
